@@ -21,7 +21,7 @@ namespace FolderRenamer
 		Thread FileThread2 = null;
 		char[] DelimiterSlash;
 		string[] SplitSlash;
-		string DelimitSlash = "\\";
+		string DelimitSlash = Path.DirectorySeparatorChar.ToString();
 
 		private System.Windows.Forms.GroupBox groupBox1;
 		private System.Windows.Forms.Button cmdGo;
@@ -270,7 +270,7 @@ namespace FolderRenamer
 						SplitSlash = dirs.Split(DelimiterSlash);
 						
 						// Walks the path segments, skipping empty ones such as those left by a
-						// trailing backslash. Afterwards FinalValue holds every segment but the
+						// trailing separator. Afterwards FinalValue holds the root and every segment but the
 						// last, joined; OldValue holds the parent's name; InitialValue holds the
 						// child's name. For "C:\A\B" these are "C:\A", "A" and "B".
 						foreach(string strSlash in SplitSlash)
@@ -288,19 +288,19 @@ namespace FolderRenamer
 									else
 									{
 										OldValue = InitialValue;
-										FinalValue = FinalValue + "\\" + InitialValue;
+										FinalValue = FinalValue + DelimitSlash + InitialValue;
 										InitialValue = strSlash;
 									}
 								}
 								else
 								{	
-									FinalValue = strSlash.Trim();
+									FinalValue = dirs.Substring(0, dirs.IndexOf(strSlash)) + strSlash.Trim();
 								}
 							}
 						}
 						// The child keeps its place under its parent and gets the name "parent -
 						// child". For "C:\A\B" the target is "C:\A\A - B".
-						Directory.Move(dirs, FinalValue + "\\" + OldValue + " - " + InitialValue);
+						Directory.Move(dirs, FinalValue + DelimitSlash + OldValue + " - " + InitialValue);
 					}
 				}
 			}
@@ -402,20 +402,20 @@ namespace FolderRenamer
 									else
 									{
 										OldValue = InitialValue;
-										FinalValue = FinalValue + "\\" + InitialValue;
+										FinalValue = FinalValue + DelimitSlash + InitialValue;
 										InitialValue = strSlash;
 									}
 								}
 								else
 								{	
-									FinalValue = strSlash.Trim();
+									FinalValue = dirs.Substring(0, dirs.IndexOf(strSlash)) + strSlash.Trim();
 								}
 							}
 						}						
 						// Strips "\" plus the parent's name from the end of FinalValue, so the
 						// child lands beside its parent. For "C:\A\B": FinalValue "C:\A" (length
 						// 4), OldValue "A", so Remove(2, 2) gives "C:" and the target is "C:\B".
-						Directory.Move(dirs, FinalValue.Remove((FinalValue.Length - OldValue.Length - 1) , OldValue.Length + 1) + "\\" + InitialValue);
+						Directory.Move(dirs, FinalValue.Remove((FinalValue.Length - OldValue.Length - 1) , OldValue.Length + 1) + DelimitSlash + InitialValue);
 					}
 				}
 			}

@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace FolderRenamer
+{
+    public partial class App : Application
+    {
+    }
+}
