@@ -54,7 +54,7 @@ namespace FolderRenamer.Etc_1
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void Window_ContentRendered(object sender, EventArgs e)
         {
-            if (this._ProgressBar_DataSource == ProgressBarDataSource.BasicRename)
+            if (this._ProgressBar_DataSource == ProgressBarDataSource.FromCommon)
             {
                 this.Rename_Folder();
                 return;

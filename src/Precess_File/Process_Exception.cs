@@ -4,6 +4,10 @@ namespace FolderRenamer.Precess_File
 {
   public class Process_Exception
   {
+    public const string txtErrorTitle = "경고";
+    public const string txtError_2 = "추가할 문자열을 입력하세요!!!";
+    public const string txtError_3 = "추가할 문자열에 폴더나 파일명에 사용할 수 없는\n문자 문자열이 포함되어 있음!!!";
+    public const string txtError_4 = "기준 문자를 입력하세요!!!";
     public static bool Is_Number(string checking_string)
     {
       int out_result = 0;

@@ -5,8 +5,6 @@ using System.Windows.Input;
 using System.Windows.Navigation;
 using ExcelDataReader;
 using System.Diagnostics;
-using BetterFolderBrowserNS;
-using Syncfusion.XlsIO;
 using FolderRenamer.Data;
 using FolderRenamer.Etc_1.Modify_History;
 using static FolderRenamer.Data.Curr_State;
@@ -484,7 +482,7 @@ namespace FolderRenamer.Precess_File
                 return true;
             }
 
-            if (_Modify_Mode == Data.ModifyMode.AllFiles)
+            if (_Modify_Mode == Data.ModifyMode.Modify_AllFolder)
             {
                 //
                 // 파일리스트 처리건수 읽기
@@ -601,7 +599,7 @@ namespace FolderRenamer.Precess_File
         {
             // The count covers the whole list in AllFiles mode. Otherwise it covers only the rows
             // selected in lvName.
-            if (_Modify_Mode == Data.ModifyMode.AllFiles)
+            if (_Modify_Mode == Data.ModifyMode.Modify_AllFolder)
             {
                 return _Main_Window._FolderInfo_List._ALSADEX_FolderInfo_List.Count;
             }

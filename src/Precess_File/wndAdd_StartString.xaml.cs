@@ -29,11 +29,11 @@ namespace FolderRenamer.Precess_File {
             // An empty prefix is rejected with a message; the dialog stays open so the user can
             // retry.
             if( txtAdd_String.Text == "" ) {
-                MessageBox.Show( FolderRenamer.Process_Function.Process_Exception.txtError_2, FolderRenamer.Process_Function.Process_Exception.txtErrorTitle , MessageBoxButton.OK, MessageBoxImage.Information );
+                MessageBox.Show( FolderRenamer.Precess_File.Process_Exception.txtError_2, FolderRenamer.Precess_File.Process_Exception.txtErrorTitle , MessageBoxButton.OK, MessageBoxImage.Information );
             }
-            else if( Process_Function.Process_Exception.Is_SpecialText( txtAdd_String.Text )) {
+            else if( Precess_File.Process_Exception.Is_SpecialText( txtAdd_String.Text )) {
                 // Text flagged as special is cleared and focus returned, so the user starts over.
-                MessageBox.Show( FolderRenamer.Process_Function.Process_Exception.txtError_3, FolderRenamer.Process_Function.Process_Exception.txtErrorTitle, MessageBoxButton.OK, MessageBoxImage.Information );
+                MessageBox.Show( FolderRenamer.Precess_File.Process_Exception.txtError_3, FolderRenamer.Precess_File.Process_Exception.txtErrorTitle, MessageBoxButton.OK, MessageBoxImage.Information );
                 txtAdd_String.Text = "";
                 txtAdd_String.Focus();
             }

@@ -26,7 +26,7 @@ namespace FolderRenamer.Precess_File {
             // An empty boundary is rejected, which also keeps temp_char[0] below from indexing an
             // empty array.
             if( txtStandard_String.Text == "" ) {
-                MessageBox.Show( FolderRenamer.Process_Function.Process_Exception.txtError_4, FolderRenamer.Process_Function.Process_Exception.txtErrorTitle, MessageBoxButton.OK, MessageBoxImage.Information );
+                MessageBox.Show( FolderRenamer.Precess_File.Process_Exception.txtError_4, FolderRenamer.Precess_File.Process_Exception.txtErrorTitle, MessageBoxButton.OK, MessageBoxImage.Information );
             }
             else {
                 _Standard_String = txtStandard_String.Text;

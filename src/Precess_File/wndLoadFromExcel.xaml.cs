@@ -23,7 +23,15 @@ namespace FolderRenamer.Precess_File
         /// cbSheet.
         /// </summary>
         DataTableCollection _Sheets;
-        DataTable _Sheet = null;
+        protected DataTable _Sheet = null;
+
+        /// <summary>
+        /// wndLoadFromExcel_2 reads the first sheet row as column titles and takes the two columns
+        /// by their titles.
+        /// </summary>
+        protected bool _Use_HeaderRow = false;
+        protected int _Ori_Column = 0;
+        protected int _Dest_Column = 1;
         System.Windows.Forms.FolderBrowserDialog Folder_Dialog_1 = new System.Windows.Forms.FolderBrowserDialog();
         System.Windows.Forms.FolderBrowserDialog Folder_Dialog_2 = new System.Windows.Forms.FolderBrowserDialog();
         Microsoft.Win32.OpenFileDialog OFD_1 = new Microsoft.Win32.OpenFileDialog();
@@ -83,7 +91,7 @@ namespace FolderRenamer.Precess_File
                                 {
                                     // Gets or sets a value indicating whether to use a row from the 
                                     // data as column names.
-                                    UseHeaderRow = false
+                                    UseHeaderRow = _Use_HeaderRow
                                 }
                             });
 
@@ -144,6 +152,11 @@ namespace FolderRenamer.Precess_File
                 return;
             }
 
+            if (!Find_Columns())
+            {
+                return;
+            }
+
             // Must run before the progress window opens, since that window reads the lists filled
             // here.
             UpdateDataToFolderInfo_List();
@@ -181,6 +194,11 @@ namespace FolderRenamer.Precess_File
         /// "C:\Src\A" and "C:\Src\B". Empty cells give empty names, and a sheet with fewer than two
         /// columns throws.
         /// </summary>
+        protected virtual bool Find_Columns()
+        {
+            return true;
+        }
+
         void UpdateDataToFolderInfo_List()
         {
             String tOri_Pure_Foldername = "";
@@ -195,15 +213,15 @@ namespace FolderRenamer.Precess_File
 
             for (int i = 0; i < _Sheet.Rows.Count; i++)
             {
-                tOri_Pure_Foldername = _Sheet.Rows[i][0].ToString();
+                tOri_Pure_Foldername = _Sheet.Rows[i][_Ori_Column].ToString();
                 tOri_Path = System.IO.Path.Combine(
                     txtSrcPath.Text, 
-                    _Sheet.Rows[i][0].ToString()); //0 --母資料夾名稱(完整路徑)
+                    _Sheet.Rows[i][_Ori_Column].ToString()); //0 --母資料夾名稱(完整路徑)
 
-                tDest_Pure_Foldername = _Sheet.Rows[i][1].ToString();
+                tDest_Pure_Foldername = _Sheet.Rows[i][_Dest_Column].ToString();
                 tDest_Path = System.IO.Path.Combine(
                     txtSrcPath.Text,
-                    _Sheet.Rows[i][1].ToString());
+                    _Sheet.Rows[i][_Dest_Column].ToString());
 
                 //for _Ori_ALSADEX_FolderInfo_List
                 _FolderInfo_List._Ori_ALSADEX_FolderInfo_List_FromExcel.Add(

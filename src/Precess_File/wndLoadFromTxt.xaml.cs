@@ -1,6 +1,4 @@
 using FolderRenamer.Data;
-using Syncfusion.XlsIO;
-using Syncfusion.XlsIO.Implementation;
 using System;
 using System.Data;
 using System.Diagnostics;

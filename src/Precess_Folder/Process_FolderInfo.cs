@@ -1398,7 +1398,7 @@ namespace FolderRenamer.Precess_Folder
                             // With Remain_Back, text after a second separator is dropped. Example:
                             // "a-b-c" gives "b".
                             string[] split_all_values = t_str.Split(new string[] { split_standard_string }, StringSplitOptions.None);
-                            if (split_kind == SplitKind.Remain_Front)
+                            if (split_kind == SplitKind.Ramain_Front)
                             {
                                 // Split on a contained separator always returns at least two
                                 // pieces.
@@ -1434,7 +1434,7 @@ namespace FolderRenamer.Precess_Folder
                             if (t_str.Contains(split_standard_string))
                             {
                                 string[] split_all_values = t_str.Split(new string[] { split_standard_string }, StringSplitOptions.None);
-                                if (split_kind == SplitKind.Remain_Front)
+                                if (split_kind == SplitKind.Ramain_Front)
                                 {
                                     if (split_all_values.Length >= 1) // 1 >=
                                     {
@@ -1533,7 +1533,7 @@ namespace FolderRenamer.Precess_Folder
                         // Each folder gets the number on the chosen side of its name, joined by
                         // the separator text. Example: "Trip", separator "_", number 3, after
                         // gives "Trip_3".
-                        if (Curr_State._AddNumber_Digit == AddNumberDigit.Don_Not_Fill_Zero)
+                        if (Curr_State._AddNumber_Digit == AddNumberDigit.None)
                         {
                             switch (Curr_State._AddNumber_Location)
                             {
@@ -1649,7 +1649,7 @@ namespace FolderRenamer.Precess_Folder
                         if (Is_SelectedItem(i, main_window) == true)
                         {
                             t_str = main_window._FolderInfo_List._ALSADEX_FolderInfo_List[i].Dest_Pure_Foldername;
-                            if (Curr_State._AddNumber_Digit == AddNumberDigit.Don_Not_Fill_Zero)
+                            if (Curr_State._AddNumber_Digit == AddNumberDigit.None)
                             {
                                 switch (Curr_State._AddNumber_Location)
                                 {
@@ -3260,7 +3260,7 @@ namespace FolderRenamer.Precess_Folder
                 // position later, which is right after the first character of the anchor. Example:
                 // "ab-cd" minus range "ab" gives "-cd". With anchor "-", Before gives "ab-cd" and
                 // After gives "-abcd".
-                if (Curr_State._MoveString_Location == MoveString_Location.Before)
+                if (Curr_State._MoveString_Location == MoveStirngLocation.StandardChar_Front)
                 {
                     return this._Temp_String1.Insert(_Ajusted_Dest_Index, _Moving_String); // Index에 이동할 문자 입력
                 }

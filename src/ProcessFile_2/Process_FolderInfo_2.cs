@@ -711,7 +711,7 @@ namespace FolderRenamer.ProcessFile_2
                 }
             }
 
-            if (_NumIncreaseLocation_ == NumIncreaseLocation.First_Num)
+            if (_NumIncreaseLocation_ == NumIncreaseLocation.First)
             {
                 if (_Number_Match_List.Count > 0)
                 { return _Number_Match_List[0]; }
@@ -793,7 +793,7 @@ namespace FolderRenamer.ProcessFile_2
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string ApplyIncreasedNumber_Insert_Foldername(string _FolderName_Str, string _Increased_Number_String, NumIncreaseLocation _Number_String_Location) // _Number_String_Location 에 따라 _Increased_Number_String 을 _FolderName_Str 과 결합하여 반환
         {
-            if (_Number_String_Location == NumIncreaseLocation.First_Num)
+            if (_Number_String_Location == NumIncreaseLocation.First)
             {
                 _String = _FolderName_Str.Substring(0, _Number_Index_List[0]);
                 // The suffix begins right after the old digit run and takes all remaining

@@ -18,6 +18,20 @@ namespace FolderRenamer.ProcessFile_2
             Auto = 1,
         }
         /// <summary>
+        /// Initializing is the default value, so the handlers ignore events until Window_Loaded
+        /// sets Ready.
+        /// </summary>
+        private enum EWindowState
+        {
+            Initializing = 0,
+            Ready = 1,
+        }
+        private enum ESortKind
+        {
+            Ascending = 0,
+            Descending = 1,
+        }
+        /// <summary>
         /// Set to Initializing while the folder list boxes are rebuilt, so the selection and radio
         /// handlers ignore the events that rebuild fires.
         /// </summary>

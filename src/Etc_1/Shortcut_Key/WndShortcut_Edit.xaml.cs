@@ -4,7 +4,6 @@ using System.Windows; //Window, RoutedEventArgs
 using System.Windows.Controls; //TextBox, CheckBox, ComboBox
 
 
-using FolderRenamer.Windows;
 using FolderRenamer.Data;
 
 namespace FolderRenamer.Etc_1.Shortcut_Key
@@ -55,8 +54,8 @@ namespace FolderRenamer.Etc_1.Shortcut_Key
         /// Compared by item text against the combo's selected string. Each entry must match an item
         /// in NormalKeyList exactly, or that key is never caught.
         /// </summary>
-        private List<string> noAlphabetKey = new List<string>() { "None", "IME_Hanguel", "IME_Hanja", "LWin", "RWin", "Num_0" , "Num_1", "Num_2", "Num_3", "Num_4", 
-            "Num_5", "Num_6", "Num_7", "Num_8", "Num_9", "Num_Multiply", "Num_Add", "Num_Separator", "Num_Subtract", 
+        private List<string> noAlphabetKey = new List<string>() { "None", "IME_Hanguel", "IME_Hanja", "LWin", "RWin", "Number_0" , "Number_1", "Number_2", "Number_3", "Number_4", 
+            "Number_5", "Number_6", "Number_7", "Number_8", "Number_9", "Num_Multiply", "Num_Add", "Num_Separator", "Num_Subtract", 
             "Num_Decimal", "Num_Divide", "Num_Enter", "Num_Lock", "LeftShift", "RightShift", "LeftCtrl", "RightCtrl", "LeftAlt", "RightAlt" }; //ComboBox에 Alphabet키 이외에 선택되지 않게 잠금
 
         /// <summary>
@@ -273,7 +272,7 @@ namespace FolderRenamer.Etc_1.Shortcut_Key
                 #region Nomal키가 알파벳 이외의 키인 경우 사용불가
                 // Runs only after the duplicate test passes. It refuses the change when no
                 // modifier is left and the row's key is in noAlphabetKey. For example, unchecking
-                // the last modifier on a row whose key is Num_5 is refused, while the same change
+                // the last modifier on a row whose key is Number_5 is refused, while the same change
                 // with key A is accepted.
                 if (IsEnabled_CheckRequest() && !Check_ExceptedNormalKey(CheckBox_Index)) //Ctrl, Shift, Alt가 사용하지 않은 경우 Normal Key Check
                 {
@@ -487,7 +486,7 @@ namespace FolderRenamer.Etc_1.Shortcut_Key
         {
             //Normal Key List
             List<string> NormalKeyList = new List<string>() { "None", "IME_Hanguel", "IME_Hanja", "LWin", "RWin",
-                                                                               "Num_0", "Num_1", "Num_2", "Num_3", "Num_4", "Num_5", "Num_6", "Num_7", "Num_8", "Num_9",
+                                                                               "Number_0", "Number_1", "Number_2", "Number_3", "Number_4", "Number_5", "Number_6", "Number_7", "Number_8", "Number_9",
                                                                                "Num_Multiply", "Num_Add", "Num_Separator", "Num_Subtract", "Num_Decimal", "Num_Divide", "Num_Enter", "Num_Lock",
                                                                                "A", "B", "C", "D", "E", "F", "G", "H", "I", "J", "K", "L", "M", "N", "O", "P", "Q", "R", "S", "T", "U", "V", "W", "X", "Y", "Z",
                                                                                "F1", "F2", "F3", "F4", "F5", "F6", "F7", "F8", "F9", "F10", "F11", "F12", "F13", "F14", "F15", "F16", "F17", "F18", "F19", "F20", "F21", "F22", "F23", "F24",
