@@ -1207,6 +1207,10 @@ namespace FolderRenamer
             // neighbour. Index 0 was rejected above, so the insert position is never negative.
             _FolderInfo_List._ALSADEX_FolderInfo_List.RemoveAt(_SelectedIndex_OfListview);
             _FolderInfo_List._ALSADEX_FolderInfo_List.Insert(_SelectedIndex_OfListview - 1, CurrFile);
+            // The paired original moves along, so the two lists stay in the same order.
+            ALSADEX_FolderInfo CurrOri = _FolderInfo_List._Ori_ALSADEX_FolderInfo_List[_SelectedIndex_OfListview];
+            _FolderInfo_List._Ori_ALSADEX_FolderInfo_List.RemoveAt(_SelectedIndex_OfListview);
+            _FolderInfo_List._Ori_ALSADEX_FolderInfo_List.Insert(_SelectedIndex_OfListview - 1, CurrOri);
 
             Refresh_Listview_Data();
 
@@ -1270,6 +1274,9 @@ namespace FolderRenamer
             // The bound above keeps the insert position at or below the last index after the
             // removal.
             _FolderInfo_List._ALSADEX_FolderInfo_List.Insert((Int32)(_SelectedIndex_OfListview + 1), CurrFile);
+            ALSADEX_FolderInfo CurrOri = _FolderInfo_List._Ori_ALSADEX_FolderInfo_List[_SelectedIndex_OfListview];
+            _FolderInfo_List._Ori_ALSADEX_FolderInfo_List.RemoveAt(_SelectedIndex_OfListview);
+            _FolderInfo_List._Ori_ALSADEX_FolderInfo_List.Insert((Int32)(_SelectedIndex_OfListview + 1), CurrOri);
 
 
             Refresh_Listview_Data();

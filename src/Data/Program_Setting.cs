@@ -26,8 +26,7 @@ namespace FolderRenamer.Data
     public class Program_Setting_IO
     {
         /// <summary>
-        /// Order matters here. Determine_BasicFolder_Path ends by deleting every candidate data
-        /// folder, including the one it chose. So the folder must be created again before any file
+        /// Order matters here. The chosen data folder is created if it is missing before any file
         /// path is used. The file paths can only be built once Basic_DataFolder_Path is set.
         /// </summary>
         public void Process_FolderFile()
@@ -72,8 +71,9 @@ namespace FolderRenamer.Data
         }
 
         /// <summary>
-        /// Recursively deletes all four candidate data folders, whether or not one of them was
-        /// chosen. Each failure is ignored so that the others are still tried.
+        /// Deletes the test file writabletest.txt from all four candidate data folders, whether or
+        /// not one of them was chosen; what else they hold stays. Each failure is ignored so that
+        /// the others are still tried.
         /// </summary>
         public void Delete_WritbleTest_FolderFile()
         {
@@ -85,7 +85,7 @@ namespace FolderRenamer.Data
             {
                 try
                 {
-                    Directory.Delete(checking_folder_path, true);
+                    File.Delete(checking_folder_path + @"\writabletest.txt");
                 }
                 catch
                 {
@@ -98,7 +98,7 @@ namespace FolderRenamer.Data
             {
                 try
                 {
-                    Directory.Delete(checking_folder_path, true);
+                    File.Delete(checking_folder_path + @"\writabletest.txt");
                 }
                 catch
                 {
@@ -111,7 +111,7 @@ namespace FolderRenamer.Data
             {
                 try
                 {
-                    Directory.Delete(checking_folder_path, true);
+                    File.Delete(checking_folder_path + @"\writabletest.txt");
                 }
                 catch
                 {
@@ -124,7 +124,7 @@ namespace FolderRenamer.Data
             {
                 try
                 {
-                    Directory.Delete(checking_folder_path, true);
+                    File.Delete(checking_folder_path + @"\writabletest.txt");
                 }
                 catch
                 {
@@ -382,8 +382,8 @@ namespace FolderRenamer.Data
         }
 
         /// <summary>
-        /// All four checks run before any choice is made, so each candidate folder is deleted,
-        /// recreated and written to every time. Priority order: the fixed WindowFolder path, then
+        /// All four checks run before any choice is made, so each candidate folder is created if
+        /// missing and written to every time. Priority order: the fixed WindowFolder path, then
         /// LocalApplicationData, then Personal, then C:\FolderRenamer. That last path is also used
         /// when every check fails, so a path is always set, even if it is not writable.
         /// </summary>
@@ -400,8 +400,7 @@ namespace FolderRenamer.Data
             {
                 Program_Setting.Basic_DataFolder_Path = @"c:\WindowFolder\FolderRenamer";
 
-                // This deletes the chosen folder as well. Process_FolderFile recreates it
-                // afterwards.
+                // Only the test files are deleted; the chosen folder keeps its settings files.
                 Delete_WritbleTest_FolderFile();
 
                 return;
@@ -443,7 +442,7 @@ namespace FolderRenamer.Data
 
         /// <summary>
         /// Returns true only if the folder can be created and a test file written inside it. An
-        /// existing folder is first deleted with everything in it and then recreated. Any failure
+        /// existing folder is kept with everything in it. Any failure
         /// in either step just gives false.
         /// </summary>
         Boolean Check_WriteAuthority_By_Env()
@@ -459,12 +458,6 @@ namespace FolderRenamer.Data
             {
                 try
                 {
-                    DirectoryInfo di = new DirectoryInfo(vip_basic_datafolder_path);
-
-                    // If the recursive delete fails partway, the catch marks the folder as failed
-                    // even though it may still exist.
-                    di.Delete(true);
-
                     Directory.CreateDirectory(vip_basic_datafolder_path);
 
                     bool_exist_folder_result = true;
@@ -560,10 +553,6 @@ namespace FolderRenamer.Data
             {
                 try
                 {
-                    DirectoryInfo di = new DirectoryInfo(vip_basic_datafolder_path);
-
-                    di.Delete(true);
-
                     Directory.CreateDirectory(vip_basic_datafolder_path);
 
                     bool_exist_folder_result = true;
@@ -655,10 +644,6 @@ namespace FolderRenamer.Data
             {
                 try
                 {
-                    DirectoryInfo di = new DirectoryInfo(vip_basic_datafolder_path);
-
-                    di.Delete(true);
-
                     Directory.CreateDirectory(vip_basic_datafolder_path);
 
                     bool_exist_folder_result = true;
@@ -750,10 +735,6 @@ namespace FolderRenamer.Data
             {
                 try
                 {
-                    DirectoryInfo di = new DirectoryInfo(vip_basic_datafolder_path);
-
-                    di.Delete(true);
-
                     Directory.CreateDirectory(vip_basic_datafolder_path);
 
                     bool_exist_folder_result = true;

@@ -124,12 +124,12 @@ namespace FolderRenamer.Precess_File
 
       for (int kg = 0; kg < _dt.Rows.Count; kg++)
       {
-        // Only the first column is read. For example, "C:\Src" + "A" gives "C:\Src\A", so
-        // ori_purename is "C:\Src" and change_purename is "A". A rooted first column replaces the
-        // source path.
-        arry = Path.Combine(txtSrcPath.Text, _dt.Rows[kg][0].ToString());
+        // Column 1 names the source folder and column 0 its new name. For example, "C:\Src" with
+        // "B,A" moves "C:\Src\A" to "C:\Src\B", so ori_purename is "C:\Src" and change_purename
+        // is "B". A rooted column replaces the source path.
+        arry = Path.Combine(txtSrcPath.Text, _dt.Rows[kg][1].ToString());
         ori_purename = Path.GetDirectoryName(arry);
-        kk = arry;
+        kk = Path.Combine(txtSrcPath.Text, _dt.Rows[kg][0].ToString());
         change_purename = new DirectoryInfo(kk).Name;
         // Each list gets its own instance, so changing an entry in one list does not change the
         // other.

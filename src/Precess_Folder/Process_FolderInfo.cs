@@ -854,10 +854,10 @@ namespace FolderRenamer.Precess_Folder
                     for (int i = 0; i < main_window._FolderInfo_List._ALSADEX_FolderInfo_List.Count; i++)
                     {
                         t_str = main_window._FolderInfo_List._ALSADEX_FolderInfo_List[i].Dest_Pure_Foldername;
-                        // The \U escape is not a .NET regex escape, so what this class matches
-                        // depends on how the pattern is parsed. The strip-and-except step then
-                        // keeps the characters that were removed.
-                        string pattern = @"[\U0001F000-\U0001F9FF]";
+                        // U+1F000 to U+1F9FF written as UTF-16 surrogate pairs, since .NET regex
+                        // matches UTF-16 code units. The strip-and-except step then keeps the
+                        // characters that were removed.
+                        string pattern = @"[\uD83C\uD83D][\uDC00-\uDFFF]|\uD83E[\uDC00-\uDDFF]";
                         // The characters matched here are the ones that were removed, and
                         // Except_Chars keeps them in the original order.
                         t_str3 = Regex.Replace(t_str, pattern, "", RegexOptions.Singleline); // Remain Emoji
@@ -872,7 +872,7 @@ namespace FolderRenamer.Precess_Folder
                         if (Is_SelectedItem(i, main_window) == true)
                         {
                             t_str = main_window._FolderInfo_List._ALSADEX_FolderInfo_List[i].Dest_Pure_Foldername;
-                            string pattern = @"[\U0001F000-\U0001F9FF]";
+                            string pattern = @"[\uD83C\uD83D][\uDC00-\uDFFF]|\uD83E[\uDC00-\uDDFF]";
                             t_str3 = Regex.Replace(t_str, pattern, "", RegexOptions.Singleline); // Remain Emoji
                             t_str2 = Except_Chars(t_str, t_str3); // Except Emoji
                             main_window._FolderInfo_List._ALSADEX_FolderInfo_List[i].Dest_Pure_Foldername = t_str2;
@@ -2536,6 +2536,8 @@ namespace FolderRenamer.Precess_Folder
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Sort_List(SortKind sort_kind, FolderInfo_List folderinfo_list)
         {
+            List<ALSADEX_FolderInfo> rows_before_sort = new List<ALSADEX_FolderInfo>(folderinfo_list._ALSADEX_FolderInfo_List);
+            List<ALSADEX_FolderInfo> oris_before_sort = new List<ALSADEX_FolderInfo>(folderinfo_list._Ori_ALSADEX_FolderInfo_List);
             try
             {
                 switch (sort_kind)
@@ -2556,6 +2558,13 @@ namespace FolderRenamer.Precess_Folder
                         break;
                     default:
                         break;
+                }
+
+                // Each original follows its row, so the two lists stay paired by index.
+                folderinfo_list._Ori_ALSADEX_FolderInfo_List.Clear();
+                foreach (ALSADEX_FolderInfo row in folderinfo_list._ALSADEX_FolderInfo_List)
+                {
+                    folderinfo_list._Ori_ALSADEX_FolderInfo_List.Add(oris_before_sort[rows_before_sort.IndexOf(row)]);
                 }
             }
             catch
