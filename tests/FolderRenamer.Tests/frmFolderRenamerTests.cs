@@ -50,6 +50,18 @@ namespace FolderRenamer.Tests
             Assert.Equal(new[] { "A", "A/A - B", "A/A - C", "D", "D/D - E" }, Tree());
         }
 
+        // A parent that is a link to another folder is skipped with all its children.
+        [Fact]
+        public void ProcessDir_SkipsParentsThatAreReparsePoints()
+        {
+            System.Diagnostics.Process.Start("ln", "-s \"" + Path.Combine(_Root, "A") + "\" \"" + Path.Combine(_Root, "L") + "\"").WaitForExit();
+
+            Run("ProcessDir");
+
+            Assert.Equal(new[] { "A", "A/A - B", "A/A - C", "D", "D/D - E", "L" }, Tree().Where(d => !d.StartsWith("L/")));
+            Assert.True(Directory.Exists(Path.Combine(_Root, "L", "A - B")));
+        }
+
         [Fact]
         public void MoveDir_MovesEachChildBesideItsParent()
         {
