@@ -40,7 +40,8 @@ namespace ExcelDataReader
                         continue;
                     }
                     object[] values = new object[self.FieldCount];
-                    self.GetValues(values);
+                    for (int i = 0; i < values.Length; i++)
+                        values[i] = self.GetValue(i);
                     table.Rows.Add(values);
                 }
                 result.Tables.Add(table);

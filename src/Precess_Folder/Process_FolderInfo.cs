@@ -3247,11 +3247,6 @@ namespace FolderRenamer.Precess_Folder
                 return str;
             }
 
-            if ((_Ajusted_Dest_Index + 1) > str.Length)
-            {
-                return str;
-            }
-
             // 이동시킬 문자 얻기
             _Moving_String = str.Substring(_Ajusted_Src_StartIndex, (_Ajusted_Src_EndIndex - _Ajusted_Src_StartIndex) + 1);
             // dest_standard_char 문자 서치 하기 위해 원본에서 이동시킬 범위의 문자 제거한 문자열 생성

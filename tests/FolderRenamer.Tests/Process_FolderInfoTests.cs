@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using FolderRenamer.Data;
 using FolderRenamer.Precess_Folder;
 using Xunit;
@@ -23,6 +24,18 @@ namespace FolderRenamer.Tests
 
             Assert.Equal(new[] { "a_new", "b_new", "c_new" }, folderinfo_list._ALSADEX_FolderInfo_List.Select(x => x.Dest_Pure_Foldername));
             Assert.Equal(new[] { "/src/a", "/src/b", "/src/c" }, folderinfo_list._Ori_ALSADEX_FolderInfo_List.Select(x => x.Ori_Path));
+        }
+
+        // The engine lives for the whole session, so the anchor found in one name must not decide
+        // whether the next, shorter name is moved.
+        [Fact]
+        public void Move_String_ToStandardChar_FindsTheAnchorAnewForEachName()
+        {
+            Process_FolderInfo process_folderinfo = new Process_FolderInfo();
+            MethodInfo move = typeof(Process_FolderInfo).GetMethod("Move_String_ToStandardChar", BindingFlags.Instance | BindingFlags.NonPublic);
+
+            Assert.Equal("liday photosHo-2020", move.Invoke(process_folderinfo, new object[] { "Holiday photos-2020", 1, 2, "-" }));
+            Assert.Equal("ipTr-21", move.Invoke(process_folderinfo, new object[] { "Trip-21", 1, 2, "-" }));
         }
     }
 }

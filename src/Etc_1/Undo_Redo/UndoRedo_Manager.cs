@@ -107,6 +107,8 @@ namespace FolderRenamer.Etc_1.Undo_Redo
                 alsadex_FolderInfo.Dest_Path = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Path;
                 alsadex_FolderInfo.Ori_Create_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Create_Time;
                 alsadex_FolderInfo.Ori_LastWrite_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_LastWrite_Time;
+                alsadex_FolderInfo.Dest_Creation_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Creation_Time;
+                alsadex_FolderInfo.Dest_LastWriteTime_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_LastWriteTime_Time;
                 folderinfo_list._Ori_ALSADEX_FolderInfo_List.Add(alsadex_FolderInfo);
                 ALSADEX_FolderInfo alsadex_FolderInfo2 = new ALSADEX_FolderInfo();
                 alsadex_FolderInfo2.Ori_Pure_Foldername = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Pure_Foldername;
@@ -143,6 +145,8 @@ namespace FolderRenamer.Etc_1.Undo_Redo
                 alsadex_FolderInfo.Dest_Path = this._WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Path;
                 alsadex_FolderInfo.Ori_Create_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Create_Time;
                 alsadex_FolderInfo.Ori_LastWrite_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_LastWrite_Time;
+                alsadex_FolderInfo.Dest_Creation_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Creation_Time;
+                alsadex_FolderInfo.Dest_LastWriteTime_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_LastWriteTime_Time;
                 folderinfo_list._Ori_ALSADEX_FolderInfo_List.Add(alsadex_FolderInfo);
                 ALSADEX_FolderInfo alsadex_FolderInfo2 = new ALSADEX_FolderInfo();
                 alsadex_FolderInfo2.Ori_Pure_Foldername = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Pure_Foldername;
