@@ -188,17 +188,17 @@ namespace FolderRenamer.Precess_File
 
 
 
-        /// <summary>
-        /// Turns each sheet row into a pair: column 0 is the old folder name and column 1 the new
-        /// one, both joined to the source path. For example, "C:\Src" with "A" and "B" gives
-        /// "C:\Src\A" and "C:\Src\B". Empty cells give empty names, and a sheet with fewer than two
-        /// columns throws.
-        /// </summary>
         protected virtual bool Find_Columns()
         {
             return true;
         }
 
+        /// <summary>
+        /// Turns each sheet row into a pair: column _Ori_Column (0 here) is the old folder name and
+        /// column _Dest_Column (1 here) the new one, both joined to the source path. For example, "C:\Src" with "A" and "B" gives
+        /// "C:\Src\A" and "C:\Src\B". Empty cells give empty names, and a sheet with fewer than two
+        /// columns throws.
+        /// </summary>
         void UpdateDataToFolderInfo_List()
         {
             String tOri_Pure_Foldername = "";
