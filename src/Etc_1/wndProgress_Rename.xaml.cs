@@ -174,7 +174,7 @@ namespace FolderRenamer.Etc_1
 
             this.progressBar1.Minimum = 0.0;
             // The count comes from the Excel list. Each target is a full Dest_Path taken from the
-            // _Ori Excel list, not built by Change_Foldername_Perfect.
+            // working Excel list, as in Rename_Folder_FromTxt, not built by Change_Foldername_Perfect.
             this.progressBar1.Maximum = (double)this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel.Count;
             this.progressBar1.Value = 0.0;
             double num = 0.0;
@@ -183,7 +183,7 @@ namespace FolderRenamer.Etc_1
             {
                 try
                 {
-                    value = this._FolderInfo_List._Ori_ALSADEX_FolderInfo_List_FromExcel[i].Dest_Path;
+                    value = this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel[i].Dest_Path;
                     // As in Rename_Folder, an entry whose target equals its source is skipped and
                     // not counted.
                     if (this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel[i].Ori_Path == value)

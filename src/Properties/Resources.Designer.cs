@@ -115,6 +115,11 @@ namespace FolderRenamer.Properties
             get { return ResourceManager.GetString("key_Jav_Actorname2name", Culture); }
         }
 
+        internal static string key_Language_Translate
+        {
+            get { return ResourceManager.GetString("key_Language_Translate", Culture); }
+        }
+
         internal static string key_Jav_Mark_source_original
         {
             get { return ResourceManager.GetString("key_Jav_Mark_source_original", Culture); }

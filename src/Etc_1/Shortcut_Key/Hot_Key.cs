@@ -113,7 +113,7 @@ namespace FolderRenamer.Etc_1.Shortcut_Key
             _Name_List.Add(Properties.Resources.key_Jav_tag_concatenator);
             _Name_List.Add(Properties.Resources.key_Jav_Rating_stars);
             _Name_List.Add(Properties.Resources.key_Jav_Actorname2name);
-            _Name_List.Add(Properties.Resources.key_Jav_Actorname2name);
+            _Name_List.Add(Properties.Resources.key_Language_Translate);
             _Name_List.Add(Properties.Resources.key_Jav_Mark_source_original);
             _Name_List.Add(Properties.Resources.key_Jav_Mark_source_modified);
             _Name_List.Add(Properties.Resources.key_Jav_Season_remove_in_folder);

@@ -38,8 +38,8 @@ namespace FolderRenamer.Etc_1.Shortcut_Key
         private int Overlap_Index; //핫키 중복체크를 위한 변수
         /// <summary>
         /// Holds the combo index each row had when the dialog opened. A refused combo change rolls
-        /// back to this value. Nothing updates it after load, so a rollback always returns to the
-        /// opening value, not to the last accepted one.
+        /// back to this value. Each accepted change updates it, so a rollback returns to the last
+        /// accepted key, which no other row has taken since.
         /// </summary>
         private List<int> COMBO_SELECTED_NORMAL_KEYcode = new List<int>(); //ComboBox 콤보박스의 기존 값을 저장하는 변수
 
@@ -89,8 +89,9 @@ namespace FolderRenamer.Etc_1.Shortcut_Key
             //Normal Key CheckBox Check
             for (int i = 0; i < cb_Hotkeys.Count; i++) 
             {   
-                // Each row has both Checked and Unchecked handlers. A handler that reverts a box
-                // raises the opposite event, which runs its checks again on the restored row.
+                // Each row has both Checked and Unchecked handlers. A handler that reverts a
+                // modifier box raises the opposite event, which runs its checks again on the
+                // restored row; the enable box's handlers detach the opposite one for their revert.
                 cb_Hotkeys[i].Checked += UseHotKey_Checked;
             }
 
@@ -165,9 +166,11 @@ namespace FolderRenamer.Etc_1.Shortcut_Key
             {
                 string combokey = cb_Hotkeys[Overlap_Index].Content.ToString();
                 MessageBox.Show(combokey + "는 이미 등록된 핫키이므로 변경이 불가합니다.", "경고", MessageBoxButton.OK, MessageBoxImage.Exclamation);
-                // Turning the box back off raises UseHotKey_UnChecked, which checks the row once
-                // more in its restored state.
+                // The enable box takes no part in the duplicate check, so UseHotKey_UnChecked would
+                // find the same clash and turn the box back on. It is detached for the revert.
+                check_box.Unchecked -= UseHotKey_UnChecked;
                 check_box.IsChecked = false;
+                check_box.Unchecked += UseHotKey_UnChecked;
             }
             else
             {
@@ -201,9 +204,11 @@ namespace FolderRenamer.Etc_1.Shortcut_Key
             {
                 string combokey = cb_Hotkeys[Overlap_Index].Content.ToString();
                 MessageBox.Show(combokey + "는 이미 등록된 핫키이므로 변경이 불가합니다.", "경고", MessageBoxButton.OK, MessageBoxImage.Exclamation);
-                // Turning the box back on raises UseHotKey_Checked, which runs the duplicate check
-                // again.
+                // UseHotKey_Checked would find the same clash and turn the box back off, so it is
+                // detached for the revert.
+                check_box.Checked -= UseHotKey_Checked;
                 check_box.IsChecked = true;
+                check_box.Checked += UseHotKey_Checked;
             }
             else
             {
@@ -427,8 +432,8 @@ namespace FolderRenamer.Etc_1.Shortcut_Key
             {
                     string combokey = cb_Hotkeys[Overlap_Index].Content.ToString();
                     MessageBox.Show(combokey + "는 이미 등록된 핫키이므로 변경이 불가합니다.", "경고", MessageBoxButton.OK, MessageBoxImage.Exclamation);
-                    // Rolls back to the index recorded at load time. If that index was -1 (the
-                    // saved key was not in the list), the row is left with no selection.
+                    // Rolls back to the last accepted index. If that is still the load-time -1
+                    // (the saved key was not in the list), the row is left with no selection.
                     _comboBox.SelectedIndex = COMBO_SELECTED_NORMAL_KEYcode[CheckBox_Index];
             }
             else
@@ -442,7 +447,10 @@ namespace FolderRenamer.Etc_1.Shortcut_Key
                     _comboBox.SelectedIndex = COMBO_SELECTED_NORMAL_KEYcode[CheckBox_Index];
                 }
                 else
+                {
+                    COMBO_SELECTED_NORMAL_KEYcode[CheckBox_Index] = _comboBox.SelectedIndex;
                     _Is_Modified_Hotkey = true;
+                }
                 #endregion
             }
             #endregion

@@ -28,8 +28,8 @@ namespace FolderRenamer.Etc_1.Undo_Redo
         [MethodImpl(MethodImplOptions.NoInlining)]
         public UndoRedo_Manager()
         {
-            // Capacity is fixed at 200. Save_CurrWork writes to slot _SavedWork_Count without a
-            // bounds check, so a 201st save would index past the array.
+            // Capacity is fixed at 200. Once every slot is used, Save_CurrWork drops the oldest
+            // snapshot to make room.
             this._WH_Ori_ALSADEX_FolderInfo_List = new List<ALSADEX_FolderInfo>[200];
             this._WH_ALSADEX_FolderInfo_List = new List<ALSADEX_FolderInfo>[200];
             // At -1, the first save moves the index to 0, the first slot.
@@ -42,6 +42,20 @@ namespace FolderRenamer.Etc_1.Undo_Redo
         {
             // Saving after an undo drops every later snapshot, so redo can no longer reach them.
             this.Clear_EveryList_After_CurrWork();
+            if (this._SavedWork_Count == this._WH_ALSADEX_FolderInfo_List.Length)
+            {
+                // The oldest slot's lists are emptied and moved to the end, and the rest shift down.
+                List<ALSADEX_FolderInfo> oldest_ori = this._WH_Ori_ALSADEX_FolderInfo_List[0];
+                List<ALSADEX_FolderInfo> oldest = this._WH_ALSADEX_FolderInfo_List[0];
+                System.Array.Copy(this._WH_Ori_ALSADEX_FolderInfo_List, 1, this._WH_Ori_ALSADEX_FolderInfo_List, 0, this._SavedWork_Count - 1);
+                System.Array.Copy(this._WH_ALSADEX_FolderInfo_List, 1, this._WH_ALSADEX_FolderInfo_List, 0, this._SavedWork_Count - 1);
+                oldest_ori.Clear();
+                oldest.Clear();
+                this._WH_Ori_ALSADEX_FolderInfo_List[this._SavedWork_Count - 1] = oldest_ori;
+                this._WH_ALSADEX_FolderInfo_List[this._SavedWork_Count - 1] = oldest;
+                this._SavedWork_Count--;
+                this._Curr_Indicator_Index--;
+            }
             int i;
             for (i = 0; i < folderinfo_list._Ori_ALSADEX_FolderInfo_List.Count; i++)
             {
@@ -64,14 +78,14 @@ namespace FolderRenamer.Etc_1.Undo_Redo
                 ALSADEX_FolderInfo alsadex_FolderInfo = new ALSADEX_FolderInfo();
                 alsadex_FolderInfo.Ori_Pure_Foldername = folderinfo_list._ALSADEX_FolderInfo_List[i].Ori_Pure_Foldername;
                 alsadex_FolderInfo.Ori_Path = folderinfo_list._ALSADEX_FolderInfo_List[i].Ori_Path;
-                // The times in this copy come from _Ori_ALSADEX_FolderInfo_List at the same index.
-                // That list must be at least as long as _ALSADEX_FolderInfo_List.
+                // The original times in this copy come from _Ori_ALSADEX_FolderInfo_List at the
+                // same index. That list must be at least as long as _ALSADEX_FolderInfo_List.
                 alsadex_FolderInfo.Ori_Create_Time = folderinfo_list._Ori_ALSADEX_FolderInfo_List[i].Ori_Create_Time;
                 alsadex_FolderInfo.Ori_LastWrite_Time = folderinfo_list._Ori_ALSADEX_FolderInfo_List[i].Ori_LastWrite_Time;
                 alsadex_FolderInfo.Dest_Pure_Foldername = folderinfo_list._ALSADEX_FolderInfo_List[i].Dest_Pure_Foldername;
                 alsadex_FolderInfo.Dest_Path = folderinfo_list._ALSADEX_FolderInfo_List[i].Dest_Path;
-                alsadex_FolderInfo.Dest_Creation_Time = folderinfo_list._Ori_ALSADEX_FolderInfo_List[i].Dest_Creation_Time;
-                alsadex_FolderInfo.Dest_LastWriteTime_Time = folderinfo_list._Ori_ALSADEX_FolderInfo_List[i].Dest_LastWriteTime_Time;
+                alsadex_FolderInfo.Dest_Creation_Time = folderinfo_list._ALSADEX_FolderInfo_List[i].Dest_Creation_Time;
+                alsadex_FolderInfo.Dest_LastWriteTime_Time = folderinfo_list._ALSADEX_FolderInfo_List[i].Dest_LastWriteTime_Time;
                 this._WH_ALSADEX_FolderInfo_List[this._SavedWork_Count].Add(alsadex_FolderInfo);
             }
 
@@ -115,6 +129,8 @@ namespace FolderRenamer.Etc_1.Undo_Redo
                 alsadex_FolderInfo2.Ori_Path = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Path;
                 alsadex_FolderInfo2.Dest_Pure_Foldername = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Pure_Foldername;
                 alsadex_FolderInfo2.Dest_Path = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Path;
+                alsadex_FolderInfo2.Ori_Create_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Create_Time;
+                alsadex_FolderInfo2.Ori_LastWrite_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_LastWrite_Time;
                 alsadex_FolderInfo2.Dest_Creation_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Creation_Time;
                 alsadex_FolderInfo2.Dest_LastWriteTime_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_LastWriteTime_Time;
 
@@ -153,6 +169,8 @@ namespace FolderRenamer.Etc_1.Undo_Redo
                 alsadex_FolderInfo2.Ori_Path = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Path;
                 alsadex_FolderInfo2.Dest_Pure_Foldername = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Pure_Foldername;
                 alsadex_FolderInfo2.Dest_Path = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Path;
+                alsadex_FolderInfo2.Ori_Create_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Create_Time;
+                alsadex_FolderInfo2.Ori_LastWrite_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_LastWrite_Time;
                 alsadex_FolderInfo2.Dest_Creation_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Creation_Time;
                 alsadex_FolderInfo2.Dest_LastWriteTime_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_LastWriteTime_Time;
                 folderinfo_list._ALSADEX_FolderInfo_List.Add(alsadex_FolderInfo2);
