@@ -98,8 +98,9 @@ namespace FolderRenamer.Precess_File
             // 텍스트 입력없이 Enter Key를 누른 경우 해당 로직으로 처리됨
             if (e.Key == Key.Return)
             {
-                // KeyUp is handled on the whole window, so Enter typed inside the text box also
-                // confirms. The handlers never read the placeholder sender and args.
+                // KeyDown is handled on the whole window, so Enter typed inside the text box also
+                // confirms, while the key-up of the Enter that closes a warning box does not. The
+                // handlers never read the placeholder sender and args.
                 btnOK_Click(new object(), new RoutedEventArgs());
             }
 

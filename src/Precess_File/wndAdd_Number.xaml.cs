@@ -80,6 +80,16 @@ namespace FolderRenamer.Precess_File
 
 
             //
+            // 번호 증가치가 숫자 문자열이 아닌 경우
+            if (!Process_Exception.Is_Number(txtNumber_Interval.Text))
+            {
+                MessageBox.Show("번호 증가치는 숫자로 입력해 주세요!!!", "경고", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                txtNumber_Interval.Focus();
+                return;
+            }
+
+
+            //
             // 번호 증가치 읽기
             int _count_Of_digitCount = 0;
             // The interval is read for every number kind. While its box is hidden it keeps the
@@ -501,8 +511,8 @@ namespace FolderRenamer.Precess_File
                 _StartNumber = Math.Abs(_StartNumber);
 
                 //
-                // 대상 파일수 계산
-                int _TargetCount = _RecordCount - _StartNumber;
+                // 대상 파일수와 시작번호로 가장 큰 번호 계산
+                int _TargetCount = _RecordCount + _StartNumber;
 
                 //
                 // 대상 파일수를 자릿수로 변환한 결과값 계산
@@ -534,8 +544,8 @@ namespace FolderRenamer.Precess_File
                 _StartNumber = Math.Abs(_StartNumber);
 
                 //
-                // 대상 파일수 계산
-                int _TargetCount = _SelectedFiles - _StartNumber;
+                // 대상 파일수와 시작번호로 가장 큰 번호 계산
+                int _TargetCount = _SelectedFiles + _StartNumber;
 
                 //
                 // 대상 파일수를 자릿수로 변환한 결과값 계산
@@ -582,8 +592,9 @@ namespace FolderRenamer.Precess_File
                 //
                 // 숫자증가 '1'씩 증가 이외의 수로 증가하는 경우
                 case AddNumberKind.Num_User:
-                    // The count is scaled by the user interval. For example, 50 files × 30 is
-                    // 1500, which is 4 digits.
+                    // The count is scaled by the user interval, read from its box because the digit
+                    // combo may ask before OK. For example, 50 files × 30 is 1500, which is 4 digits.
+                    int.TryParse(txtNumber_Interval.Text, out _Number_Interval);
                     _AddNumber_Digt = (_TargetRecordCount * _Number_Interval).ToString().Length;
                     break;
             }

@@ -93,7 +93,7 @@ namespace FolderRenamer.Precess_File
             // The history entry is recorded even if neither mode branch ran; in that case
             // _Contents is left unset.
             oneModifyHistoryData._Kind = "폴더명";
-            oneModifyHistoryData._Title = "폴더 수정 날짜 -> 폴더 이름";
+            oneModifyHistoryData._Title = Curr_State._FolderTime_ToFoldername_Mode == FolderTimeToFoldernameMode.Creation_DateTime ? "폴더 생성 날짜 -> 폴더 이름" : "폴더 수정 날짜 -> 폴더 이름";
 
             if (Curr_State._FolderTime_ToFoldername_Mode == FolderTimeToFoldernameMode.Creation_DateTime)
                 oneModifyHistoryData._Contents = "폴더 생성 날짜를 폴더명으로 바꿉니다.";

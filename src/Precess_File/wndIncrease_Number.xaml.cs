@@ -96,7 +96,7 @@ namespace FolderRenamer.Precess_File
     {
       if (e.Key == Key.Return)
       {
-        // Enter and Escape are checked separately on KeyUp and act like the OK and Cancel buttons.
+        // Enter and Escape are checked separately on KeyDown and act like the OK and Cancel buttons.
         btOk_Click(new object(), new RoutedEventArgs());
       }
       if (e.Key == Key.Escape)

@@ -190,14 +190,20 @@ namespace FolderRenamer.Precess_File
 
         protected virtual bool Find_Columns()
         {
+            // Columns 0 and 1 are read for every row, so a sheet needs both.
+            if (_Sheet.Columns.Count < 2)
+            {
+                MessageBox.Show("工作表至少需要兩欄: 原資料夾名稱與新資料夾名稱.");
+                return false;
+            }
             return true;
         }
 
         /// <summary>
         /// Turns each sheet row into a pair: column _Ori_Column (0 here) is the old folder name and
         /// column _Dest_Column (1 here) the new one, both joined to the source path. For example, "C:\Src" with "A" and "B" gives
-        /// "C:\Src\A" and "C:\Src\B". Empty cells give empty names, and a sheet with fewer than two
-        /// columns throws.
+        /// "C:\Src\A" and "C:\Src\B". Empty cells give empty names; Find_Columns has already
+        /// refused a sheet without both columns.
         /// </summary>
         void UpdateDataToFolderInfo_List()
         {

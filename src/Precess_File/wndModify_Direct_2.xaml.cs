@@ -99,6 +99,9 @@ namespace FolderRenamer.Precess_File
       {
         _CaretIndex = txtEditor.CaretIndex;
         _LineIndex = txtEditor.GetLineIndexFromCharacterIndex(_CaretIndex);
+        // A line below the last folder has no entry to change, so Enter only adds the new line.
+        if (_LineIndex + _MainWindow_._SelectedIndex_OfListview >= _MainWindow_._FolderInfo_List._ALSADEX_FolderInfo_List.Count)
+          return;
         // The original is saved only the first time a line is committed, so Recovery returns to
         // the value before any edit.
         if (_Temp_OriDest_Index.Contains(_LineIndex) == false)

@@ -82,8 +82,8 @@ namespace FolderRenamer.Precess_File
 
         private void Window_KeyUp(object sender, KeyEventArgs e)
         {
-            // Return acts as Save here too, so a text box with an error message open can be
-            // resubmitted by pressing Enter.
+            // Return acts as Save here too. It is taken on KeyDown, so the key-up of the Enter that
+            // closes an error box does not save again with the cleared replacement.
             if (e.Key == Key.Return)
             {
                 btnSave_Click(new object(), new RoutedEventArgs());

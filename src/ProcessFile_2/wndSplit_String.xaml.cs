@@ -120,7 +120,8 @@ namespace FolderRenamer.ProcessFile_2
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void Window_KeyUp(object o, KeyEventArgs s)
 		{
-			// KeyUp on the window catches Enter from any focused control, including the text box.
+			// KeyDown on the window catches Enter from the text box, and not the key-up of the Enter
+			// that closes a message box.
 			// The handlers ignore their arguments, so throwaway ones are enough.
 			if (s.Key == Key.Return)
 			{
