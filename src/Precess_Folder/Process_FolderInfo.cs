@@ -904,7 +904,7 @@ namespace FolderRenamer.Precess_Folder
                     for (int i = 0; i < main_window._FolderInfo_List._ALSADEX_FolderInfo_List.Count; i++)
                     {
                         t_str = main_window._FolderInfo_List._ALSADEX_FolderInfo_List[i].Dest_Pure_Foldername;
-                        t_str2 = Remain_Kind_Chars(RemainKind.English_Only, t_str); // Remain English
+                        t_str2 = Remain_Kind_Chars(RemainKind.Number_Only, t_str); // Remain Number
                         main_window._FolderInfo_List._ALSADEX_FolderInfo_List[i].Dest_Pure_Foldername = t_str2;
                     }
                 }
@@ -915,7 +915,7 @@ namespace FolderRenamer.Precess_Folder
                         if (Is_SelectedItem(i, main_window) == true)
                         {
                             t_str = main_window._FolderInfo_List._ALSADEX_FolderInfo_List[i].Dest_Pure_Foldername;
-                            t_str2 = Remain_Kind_Chars(RemainKind.English_Only, t_str); // Remain English
+                            t_str2 = Remain_Kind_Chars(RemainKind.Number_Only, t_str); // Remain Number
                             main_window._FolderInfo_List._ALSADEX_FolderInfo_List[i].Dest_Pure_Foldername = t_str2;
                         }
                     }
@@ -2756,12 +2756,21 @@ namespace FolderRenamer.Precess_Folder
                         _Char_Index++;
                     }
                     break;
-                // These kinds return an empty string.
+                // This kind returns an empty string.
                 case RemainKind.SpecialChar_Only:
 
                     break;
+                // This keeps only the digits 0 to 9. Example: "a1-B2" gives "12".
                 case RemainKind.Number_Only:
-
+                    _Char_Index = 0;
+                    while (_Char_Index < src_string.Length)
+                    {
+                        if (Is_Number(src_string[_Char_Index]) == true)
+                        {
+                            _Result_Builder.Append(src_string[_Char_Index]);
+                        }
+                        _Char_Index++;
+                    }
                     break;
                 default:
                     break;
@@ -2900,9 +2909,12 @@ namespace FolderRenamer.Precess_Folder
             bool t_bool2 = false;
 
 
-            // This checks for a space just before the separator. It needs the left part to be
-            // non-empty.
-            t_bool = char.IsWhiteSpace(t_before_mae, t_before_mae.Length - 1); // 0번 문자열의 마지막 칸에 얻은 글자 이전에 공백이 있는지 확인
+            // This checks for a space just before the separator. An empty left part, from a name
+            // that begins with the separator, has no last character to test, so the check is skipped.
+            if (t_before_mae != "")
+            {
+                t_bool = char.IsWhiteSpace(t_before_mae, t_before_mae.Length - 1); // 0번 문자열의 마지막 칸에 얻은 글자 이전에 공백이 있는지 확인
+            }
             // An empty right part has no first character to test, so that check is skipped.
             if (t_after_course != "")
             {
@@ -2962,10 +2974,13 @@ namespace FolderRenamer.Precess_Folder
             int t_num3 = 0;
             // This scans the name and replaces each run of digits with a zero-padded copy.
             // Example: "a7b12" with 3 digits gives "a007b012".
+            // An empty name has no first character to read, so it is returned as it is.
+            if (src_str == "")
+            {
+                return src_str;
+            }
             do
             {
-                // This expects a non-empty name, because the first character is read before any
-                // length check.
                 if (Char.IsDigit(src_str[t_int])) // 숫자인지 확인
                 {
                     // This remembers where the current digit run starts.

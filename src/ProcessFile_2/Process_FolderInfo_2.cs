@@ -60,8 +60,8 @@ namespace FolderRenamer.ProcessFile_2
                     {
                         sb.Append(main_window._FolderInfo_List._ALSADEX_FolderInfo_List[i].Ori_Pure_Foldername);
                         // A line break goes after every item except the last one in the whole
-                        // list. When only the selected items are copied and the last list item is
-                        // not selected, the copied text ends with a line break.
+                        // list. The selected-items branch below puts it before every item but the
+                        // first copied one, so its text never ends with a line break.
                         if (i < main_window._FolderInfo_List._ALSADEX_FolderInfo_List.Count - 1)
                         {
                             sb.AppendLine();
@@ -80,11 +80,11 @@ namespace FolderRenamer.ProcessFile_2
                     {
                         if (Is_Compare_Lvname_With_FolderInfo_Item(i, main_window))
                         {
-                            sb.Append(main_window._FolderInfo_List._ALSADEX_FolderInfo_List[i].Ori_Pure_Foldername);
-                            if (i < main_window._FolderInfo_List._ALSADEX_FolderInfo_List.Count - 1)
+                            if (sb.Length > 0)
                             {
                                 sb.AppendLine();
                             }
+                            sb.Append(main_window._FolderInfo_List._ALSADEX_FolderInfo_List[i].Ori_Pure_Foldername);
                             Clipboard.SetText(sb.ToString());
                         }
                     }                    
@@ -453,7 +453,7 @@ namespace FolderRenamer.ProcessFile_2
 
                         applying_pattern_string = applying_regex_pattern_string ?? "";
                         // An invalid pattern throws ArgumentException on the first name, so no
-                        // name is changed, and no error message is shown.
+                        // name is changed, and the catch shows the error.
                         applying_result_foldername = System.Text.RegularExpressions.Regex.Replace(foldername, applying_pattern_string, "");
 
                         main_window._FolderInfo_List._ALSADEX_FolderInfo_List[i].Dest_Pure_Foldername = applying_result_foldername;
@@ -476,8 +476,9 @@ namespace FolderRenamer.ProcessFile_2
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Apply_RegularExpression 실행 중 오류 발생: " + ex.Message);
             }
         }
 
@@ -730,8 +731,8 @@ namespace FolderRenamer.ProcessFile_2
         /// <summary>
         /// Adds the amount to the number and keeps its width when the number had leading zeros. For
         /// "007" + 5 the result is "012", and for "09" + 100 it is "109", because a longer result
-        /// is never cut down. For "12" - 20 the result is "-8". For "007" - 10 the result is "0-3",
-        /// because zeros are padded in front of the minus sign.
+        /// is never cut down. For "12" - 20 the result is "-8". For "007" - 10 the result is "-3",
+        /// because a negative result is not padded.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string Increase_Decrease_Num_String(string _Number_String_, int _Increase_Amount) // _Number_String_ 을 _Increased_Amount 만큼 증감하여 반환
@@ -764,7 +765,7 @@ namespace FolderRenamer.ProcessFile_2
             else
             {
                 _Number_String_WithOut_Zero = _Number_Num.ToString();
-                if (_Number_String_WithOut_Zero.Length >= _String_Length)
+                if (_Number_String_WithOut_Zero.Length >= _String_Length || _Number_Num < 0)
                 {
                     _Number_String_WithZero = _Number_String_WithOut_Zero;
                 }

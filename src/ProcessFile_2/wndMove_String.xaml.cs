@@ -50,8 +50,9 @@ namespace FolderRenamer.ProcessFile_2
         {
             Setting_cbStandardChar();
             Setting_rbMoveString_Kind();
-            // This is set after both setup calls, so checking rbStandard_Digit during setup
-            // neither writes Curr_State._MoveString_Kind nor switches the tab.
+            // This is set after both setup calls, so checking rbStandard_Digit during setup does
+            // not switch the tab; Setting_rbMoveString_Kind writes Curr_State._MoveString_Kind
+            // itself, so a kind left from an earlier opening does not stay.
             _Enum_YesNo = YesNo.Yes;
         }
 
@@ -338,6 +339,7 @@ namespace FolderRenamer.ProcessFile_2
         void Setting_rbMoveString_Kind()
         {
             rbStandard_Digit.IsChecked = true;
+            FolderRenamer.Data.Curr_State._MoveString_Kind = FolderRenamer.Data.MoveStringKind.Standard_Digit;
             cbStandard_Char.SelectedIndex = 0;
         }
     }

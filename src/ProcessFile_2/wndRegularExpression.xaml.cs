@@ -48,7 +48,7 @@ namespace FolderRenamer.ProcessFile_2
 			 여기서부터 변경 이력 표시
 			---------------------------------------------------*/
             var m = new Etc_1.Modify_History.OneModifyHistory();
-            m._Kind = "공백제거";
+            m._Kind = "정규표현식";
             m._Title = "정규표현식으로 추출";
             // The pattern is wrapped in brackets as typed. For \d+ the entry reads "[\d+] 정규표현식 추출
             // 적용".

@@ -183,7 +183,17 @@ namespace FolderRenamer.ProcessFile_2
                         _destPath = _cp_folder_path + @"\" + _srcName;
 
                         
-                        Directory.Move(_Cp_Info[i].Ori_Path, _destPath);  // method for Renaming.
+                        try
+                        {
+                            Directory.Move(_Cp_Info[i].Ori_Path, _destPath);  // method for Renaming.
+                        }
+                        catch
+                        {
+                            // A folder that is in use, or a name that is still taken, is reported
+                            // with the skipped ones, and the other folders are still renamed.
+                            _error_index.Add(i);
+                            _error_name.Add(_srcName);
+                        }
                     }
                 }
 
@@ -207,12 +217,10 @@ namespace FolderRenamer.ProcessFile_2
                 
                 _UISubfolderPathSortBox_Setup_Copy();
 
-                // The result list is cleared and filled only when errors exist. After an
-                // error-free run, the lines from an earlier run stay visible.
+                // The result list is cleared on every run and filled only when errors exist.
+                lbResult.Items.Clear();
                 if (_error_index.Count >= 1)  // Show the result , when rename error happen.
                 {
-                    lbResult.Items.Clear();
-
                     for (int i = 0; i < _error_index.Count; i++) // Show the result , when rename error happen.
                     {
                         lbResult.Items.Add(_error_name[i] + "：Rename不成功");
@@ -485,8 +493,9 @@ namespace FolderRenamer.ProcessFile_2
         /// <summary>
         /// Before any real rename, every target folder whose name already equals a source name is
         /// moved to a temporary name, so the positional renames that follow do not hit an existing
-        /// folder. A clash is only parked when its position j is below the source count, because
-        /// only those positions get renamed later and free the name again.
+        /// folder. A clash is only parked when its position j is below the source count and
+        /// source j has no clash beyond it, because only those positions get renamed later and free
+        /// the name again.
         /// </summary>
         private void _ChkingRenameCondition()
         {
@@ -502,9 +511,12 @@ namespace FolderRenamer.ProcessFile_2
 
                 for (int j = 0; j < _Cp_Info.Count; j++) // 對比更改目標的所有資料夾名稱
                 {
-                    if (_Ori_Info[i].Ori_Pure_Foldername == _Cp_Info[j].Ori_Pure_Foldername ) // j是目標遍歷的位置, i是來源的資料夾名稱
+                    // Names are compared without case, as the file system does.
+                    if (string.Equals(_Ori_Info[i].Ori_Pure_Foldername, _Cp_Info[j].Ori_Pure_Foldername, StringComparison.OrdinalIgnoreCase)) // j是目標遍歷的位置, i是來源的資料夾名稱
                     {
-                        if (j < _Ori_Info.Count)  // 目標位置仍在來源的範圍內，先暫時改名
+                        // Target j is renamed later only if source j does not itself clash with a
+                        // target beyond the source count; otherwise it keeps its name and blocks i.
+                        if (j < _Ori_Info.Count && !_Cp_Info.Skip(_Ori_Info.Count).Any(c => string.Equals(c.Ori_Pure_Foldername, _Ori_Info[j].Ori_Pure_Foldername, StringComparison.OrdinalIgnoreCase)))  // 目標位置仍在來源的範圍內，先暫時改名
                         {
                             // The temporary name is built from the source index and the target
                             // index, so each parked folder gets a name that no other pair produces
@@ -513,7 +525,18 @@ namespace FolderRenamer.ProcessFile_2
 
                             _src_Dest_UncondicitonPlus = _cp_folder_path + @"\" + _storage_Changername;
 
-                            Directory.Move(_Cp_Info[j].Ori_Path, _src_Dest_UncondicitonPlus);
+                            try
+                            {
+                                Directory.Move(_Cp_Info[j].Ori_Path, _src_Dest_UncondicitonPlus);
+                            }
+                            catch
+                            {
+                                // A target in use keeps its name, so source i is skipped and
+                                // reported.
+                                _error_index.Add(i);
+                                _error_name.Add(_Ori_Info[i].Ori_Pure_Foldername);
+                                continue;
+                            }
 
                             // The parked name and path are written back into _Cp_Info, because the
                             // rename loop later moves the folder from Ori_Path and would fail on
@@ -524,9 +547,10 @@ namespace FolderRenamer.ProcessFile_2
                         }
                         else // 目標位置超出來源的範圍，但名稱相同。
                         {
-                            // A matching target at a position beyond the source count is never
-                            // renamed, so its name stays taken. Source index i is recorded so the
-                            // rename loop skips it and the result list reports it.
+                            // A matching target at a position beyond the source count, or at a
+                            // skipped one, is never renamed, so its name stays taken. Source index
+                            // i is recorded so the rename loop skips it and the result list
+                            // reports it.
                             _error_index.Add(i);
                             _error_name.Add(_Ori_Info[i].Ori_Pure_Foldername);
                         }
