@@ -37,5 +37,24 @@ namespace FolderRenamer.Tests
             Assert.Equal("liday photosHo-2020", move.Invoke(process_folderinfo, new object[] { "Holiday photos-2020", 1, 2, "-" }));
             Assert.Equal("ipTr-21", move.Invoke(process_folderinfo, new object[] { "Trip-21", 1, 2, "-" }));
         }
+
+        // Keep-numbers-only keeps the digits of each name and drops everything else.
+        [Fact]
+        public void Remain_Kind_Chars_KeepsOnlyTheDigitsForNumberOnly()
+        {
+            MethodInfo remain = typeof(Process_FolderInfo).GetMethod("Remain_Kind_Chars", BindingFlags.Instance | BindingFlags.NonPublic);
+
+            Assert.Equal("122020", remain.Invoke(new Process_FolderInfo(), new object[] { RemainKind.Number_Only, "Trip 1-2 (2020)" }));
+        }
+
+        // A name that begins with the separator has an empty left part, which the swap moves to
+        // the end.
+        [Fact]
+        public void Exchange_LeftRight_SwapsANameThatBeginsWithTheSeparator()
+        {
+            MethodInfo exchange = typeof(Process_FolderInfo).GetMethod("Exchange_LeftRight", BindingFlags.Instance | BindingFlags.NonPublic);
+
+            Assert.Equal("Title-", exchange.Invoke(new Process_FolderInfo(), new object[] { "-Title", '-' }));
+        }
     }
 }
