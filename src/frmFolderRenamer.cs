@@ -224,24 +224,45 @@ namespace FolderRenamer
 			Application.Run(new frmFolderRenamer());
 		}
 		/// <summary>
-		/// Locks the inputs for the length of the run and unlocks them once ProcessDir returns.
+		/// Locks the inputs for the length of the run and unlocks them once ProcessDir returns or
+		/// fails. The controls belong to the UI thread, so this thread sets them through Invoke.
 		/// </summary>
 		private void RunningThread1()
 		{
-			txtPath.Enabled = false;
-			cmdGo.Enabled = false;
-			cmdMoveFolders.Enabled = false;
-			ProcessDir(txtPath.Text.Trim());
-			txtPath.Enabled = true;
-			cmdGo.Enabled = true;
-			cmdMoveFolders.Enabled = true;
+			Invoke((MethodInvoker)delegate
+			{
+				txtPath.Enabled = false;
+				cmdGo.Enabled = false;
+				cmdMoveFolders.Enabled = false;
+			});
+			try
+			{
+				ProcessDir(txtPath.Text.Trim());
+			}
+			catch(Exception exc)
+			{
+				// The run stops at the first folder that can't be listed or renamed; the folders
+				// renamed before it keep their new names.
+				MessageBox.Show(exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+			finally
+			{
+				Invoke((MethodInvoker)delegate
+				{
+					txtPath.Enabled = true;
+					cmdGo.Enabled = true;
+					cmdMoveFolders.Enabled = true;
+				});
+			}
 			MessageBox.Show(" Process Successfully Completed", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			
 		}
 		
 		/// <summary>
 		/// Only children exactly two levels below sourceDir are handled; deeper folders move along
-		/// with them. Any failing move or listing ends the run with an exception.
+		/// with them. Any failing move or listing ends the run with an exception, which
+		/// RunningThread1 reports.
 		/// </summary>
 		private void ProcessDir(string sourceDir)
 		{			
@@ -257,12 +278,12 @@ namespace FolderRenamer
 				if((File.GetAttributes(Pdir) & FileAttributes.ReparsePoint) != FileAttributes.ReparsePoint)
 				{					
 					NoPFolders++;
-					lblFolders.Text = NoPFolders.ToString();
+					Invoke((MethodInvoker)delegate { lblFolders.Text = NoPFolders.ToString(); });
 					fdir = Directory.GetDirectories(Pdir);
 					foreach(string dirs in fdir)
 					{
 						NoCFolders++;
-						lblFiles.Text = NoCFolders.ToString();					
+						Invoke((MethodInvoker)delegate { lblFiles.Text = NoCFolders.ToString(); });					
 						InitialValue = string.Empty;
 						FinalValue = string.Empty;
 						OldValue = string.Empty;					
@@ -353,13 +374,30 @@ namespace FolderRenamer
 		}
 		private void RunningThread2()
 		{
-			txtPath.Enabled = false;
-			cmdGo.Enabled = false;
-			cmdMoveFolders.Enabled = false;
-			MoveDir(txtPath.Text.Trim());
-			txtPath.Enabled = true;
-			cmdGo.Enabled = true;
-			cmdMoveFolders.Enabled = true;
+			Invoke((MethodInvoker)delegate
+			{
+				txtPath.Enabled = false;
+				cmdGo.Enabled = false;
+				cmdMoveFolders.Enabled = false;
+			});
+			try
+			{
+				MoveDir(txtPath.Text.Trim());
+			}
+			catch(Exception exc)
+			{
+				MessageBox.Show(exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+			finally
+			{
+				Invoke((MethodInvoker)delegate
+				{
+					txtPath.Enabled = true;
+					cmdGo.Enabled = true;
+					cmdMoveFolders.Enabled = true;
+				});
+			}
 			MessageBox.Show(" Process Successfully Completed", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);			
 		}
 
@@ -376,12 +414,12 @@ namespace FolderRenamer
 				{					
 					
 					NoPFolders++;
-					lblFolders.Text = NoPFolders.ToString();
+					Invoke((MethodInvoker)delegate { lblFolders.Text = NoPFolders.ToString(); });
 					fdir = Directory.GetDirectories(Pdir);
 					foreach(string dirs in fdir)
 					{
 						NoCFolders++;
-						lblFiles.Text = NoCFolders.ToString();	
+						Invoke((MethodInvoker)delegate { lblFiles.Text = NoCFolders.ToString(); });	
 						InitialValue = string.Empty;
 						FinalValue = string.Empty;
 						OldValue = string.Empty;						
@@ -425,11 +463,11 @@ namespace FolderRenamer
 		{
 			// Only a thread still running is aborted; a finished or never-started one is just
 			// dropped.
-			if((FileThread1.ThreadState & System.Threading.ThreadState.Running) == System.Threading.ThreadState.Running)
+			if(FileThread1.IsAlive)
 				FileThread1.Abort();
 			FileThread1 = null;
 
-			if((FileThread2.ThreadState & System.Threading.ThreadState.Running) == System.Threading.ThreadState.Running)
+			if(FileThread2.IsAlive)
 				FileThread2.Abort();
 			FileThread2 = null;
 		}		

@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Diagnostics;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -22,16 +24,34 @@ namespace FolderRenamer.Tests
             Directory.Delete(_Root, true);
         }
 
-        // Runs the form's Load handler, points txtPath at the tree and calls the private worker.
-        private void Run(string method)
+        // Shows the form, points txtPath at the tree and clicks the button, then keeps the UI
+        // thread pumping until the run's closing message box appears. Returns the box's caption
+        // once the box is closed and the run has ended.
+        private string Run(string button)
         {
             using (frmFolderRenamer form = new frmFolderRenamer())
             {
                 BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
-                typeof(frmFolderRenamer).GetMethod("frmFolderRenamer_Load", flags).Invoke(form, new object[] { form, EventArgs.Empty });
-                TextBox txtPath = (TextBox)typeof(frmFolderRenamer).GetField("txtPath", flags).GetValue(form);
-                txtPath.Text = _Root;
-                typeof(frmFolderRenamer).GetMethod(method, flags).Invoke(form, new object[] { txtPath.Text.Trim() });
+                form.Show();
+                ((TextBox)typeof(frmFolderRenamer).GetField("txtPath", flags).GetValue(form)).Text = _Root;
+                ((Button)typeof(frmFolderRenamer).GetField(button, flags).GetValue(form)).PerformClick();
+
+                Stopwatch watch = Stopwatch.StartNew();
+                Form box = null;
+                while (box == null && watch.Elapsed.TotalSeconds < 30)
+                {
+                    Application.DoEvents();
+                    box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
+                }
+                Assert.NotNull(box);
+                string caption = box.Text;
+                box.Invoke((MethodInvoker)box.Close);
+
+                Thread worker = (Thread)typeof(frmFolderRenamer).GetField(button == "cmdGo" ? "FileThread1" : "FileThread2", flags).GetValue(form);
+                while (worker.IsAlive && watch.Elapsed.TotalSeconds < 30)
+                    Application.DoEvents();
+                Assert.True(((Button)typeof(frmFolderRenamer).GetField("cmdGo", flags).GetValue(form)).Enabled);
+                return caption;
             }
         }
 
@@ -45,7 +65,7 @@ namespace FolderRenamer.Tests
         [Fact]
         public void ProcessDir_RenamesEachChildToParentDashChild()
         {
-            Run("ProcessDir");
+            Assert.Equal("Success", Run("cmdGo"));
 
             Assert.Equal(new[] { "A", "A/A - B", "A/A - C", "D", "D/D - E" }, Tree());
         }
@@ -56,16 +76,29 @@ namespace FolderRenamer.Tests
         {
             System.Diagnostics.Process.Start("ln", "-s \"" + Path.Combine(_Root, "A") + "\" \"" + Path.Combine(_Root, "L") + "\"").WaitForExit();
 
-            Run("ProcessDir");
+            Run("cmdGo");
 
             Assert.Equal(new[] { "A", "A/A - B", "A/A - C", "D", "D/D - E", "L" }, Tree().Where(d => !d.StartsWith("L/")));
             Assert.True(Directory.Exists(Path.Combine(_Root, "L", "A - B")));
         }
 
+        // A child whose new place is taken by a file stops the run with an error box instead of
+        // ending the program, and the form is unlocked again.
+        [Fact]
+        public void ARunThatCannotMoveAFolderReportsTheError()
+        {
+            foreach (string file in new[] { "A/A - B", "A/A - C", "D/D - E", "B", "C", "E" })
+                File.WriteAllText(Path.Combine(_Root, file), "");
+
+            Assert.Equal("Error", Run("cmdGo"));
+            Assert.Equal("Error", Run("cmdMoveFolders"));
+            Assert.Equal(new[] { "A", "A/B", "A/C", "D", "D/E" }, Tree());
+        }
+
         [Fact]
         public void MoveDir_MovesEachChildBesideItsParent()
         {
-            Run("MoveDir");
+            Assert.Equal("Success", Run("cmdMoveFolders"));
 
             Assert.Equal(new[] { "A", "B", "C", "D", "E" }, Tree());
         }
