@@ -41,7 +41,10 @@ namespace FolderRenamer.Tests
                 while (box == null && watch.Elapsed.TotalSeconds < 30)
                 {
                     Application.DoEvents();
-                    box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
+                    // Read by index, since the run's thread adds the box while this loop reads.
+                    for (int i = 0; i < Application.OpenForms.Count; i++)
+                        if (Application.OpenForms[i] != form)
+                            box = Application.OpenForms[i];
                 }
                 Assert.NotNull(box);
                 string caption = box.Text;
