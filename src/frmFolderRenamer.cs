@@ -224,17 +224,26 @@ namespace FolderRenamer
 			Application.Run(new frmFolderRenamer());
 		}
 		/// <summary>
-		/// Locks the inputs for the length of the run and unlocks them once ProcessDir returns or
-		/// fails. The controls belong to the UI thread, so this thread sets them through Invoke.
+		/// Locks or unlocks the inputs. The controls belong to the UI thread, so a run's thread sets
+		/// them through Invoke.
 		/// </summary>
-		private void RunningThread1()
+		private void Set_Inputs_Enabled(bool enabled)
 		{
 			Invoke((MethodInvoker)delegate
 			{
-				txtPath.Enabled = false;
-				cmdGo.Enabled = false;
-				cmdMoveFolders.Enabled = false;
+				txtPath.Enabled = enabled;
+				cmdGo.Enabled = enabled;
+				cmdMoveFolders.Enabled = enabled;
 			});
+		}
+
+		/// <summary>
+		/// Locks the inputs for the length of the run and unlocks them once ProcessDir returns or
+		/// fails.
+		/// </summary>
+		private void RunningThread1()
+		{
+			Set_Inputs_Enabled(false);
 			try
 			{
 				ProcessDir(txtPath.Text.Trim());
@@ -248,12 +257,7 @@ namespace FolderRenamer
 			}
 			finally
 			{
-				Invoke((MethodInvoker)delegate
-				{
-					txtPath.Enabled = true;
-					cmdGo.Enabled = true;
-					cmdMoveFolders.Enabled = true;
-				});
+				Set_Inputs_Enabled(true);
 			}
 			MessageBox.Show(" Process Successfully Completed", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			
@@ -374,12 +378,7 @@ namespace FolderRenamer
 		}
 		private void RunningThread2()
 		{
-			Invoke((MethodInvoker)delegate
-			{
-				txtPath.Enabled = false;
-				cmdGo.Enabled = false;
-				cmdMoveFolders.Enabled = false;
-			});
+			Set_Inputs_Enabled(false);
 			try
 			{
 				MoveDir(txtPath.Text.Trim());
@@ -391,12 +390,7 @@ namespace FolderRenamer
 			}
 			finally
 			{
-				Invoke((MethodInvoker)delegate
-				{
-					txtPath.Enabled = true;
-					cmdGo.Enabled = true;
-					cmdMoveFolders.Enabled = true;
-				});
+				Set_Inputs_Enabled(true);
 			}
 			MessageBox.Show(" Process Successfully Completed", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);			
 		}
