@@ -17,19 +17,19 @@ namespace FolderRenamer
 		/// Count of child folders renamed or moved in the current run.
 		/// </summary>
 		private static int NoCFolders = 0;
-		Thread FileThread1 = null;
-		Thread FileThread2 = null;
+		Thread RenameThread = null;
+		Thread MoveThread = null;
 		char[] DelimiterSlash;
 		string[] SplitSlash;
 		string DelimitSlash = Path.DirectorySeparatorChar.ToString();
 
 		private System.Windows.Forms.GroupBox groupBox1;
 		private System.Windows.Forms.Button cmdGo;
-		private System.Windows.Forms.Label cmdOK;
+		private System.Windows.Forms.Label lblStartingDirectory;
 		private System.Windows.Forms.GroupBox groupBox2;
-		private System.Windows.Forms.Label lblFiles;
+		private System.Windows.Forms.Label lblChildFolders;
 		private System.Windows.Forms.Label label3;
-		private System.Windows.Forms.Label lblFolders;
+		private System.Windows.Forms.Label lblParentFolders;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.TextBox txtPath;
 		private System.Windows.Forms.Button cmdMoveFolders;
@@ -52,12 +52,12 @@ namespace FolderRenamer
 		/// </summary>
 		private void initThreads()
 		{
-			FileThread1 = new Thread(new System.Threading.ThreadStart(RunningThread1));
-			FileThread1.IsBackground = true;
-			FileThread1.Name = "Thread1";
-            FileThread2 = new Thread(new System.Threading.ThreadStart(RunningThread2));
-            FileThread2.IsBackground = true;
-            FileThread2.Name = "Thread2";
+			RenameThread = new Thread(new System.Threading.ThreadStart(RunningRenameThread));
+			RenameThread.IsBackground = true;
+			RenameThread.Name = "Thread1";
+            MoveThread = new Thread(new System.Threading.ThreadStart(RunningMoveThread));
+            MoveThread.IsBackground = true;
+            MoveThread.Name = "Thread2";
 		}
 
 		/// <summary>
@@ -84,11 +84,11 @@ namespace FolderRenamer
 		{
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.lblFiles = new System.Windows.Forms.Label();
+            this.lblChildFolders = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
-            this.lblFolders = new System.Windows.Forms.Label();
+            this.lblParentFolders = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.cmdOK = new System.Windows.Forms.Label();
+            this.lblStartingDirectory = new System.Windows.Forms.Label();
             this.txtPath = new System.Windows.Forms.TextBox();
             this.cmdGo = new System.Windows.Forms.Button();
             this.cmdMoveFolders = new System.Windows.Forms.Button();
@@ -101,7 +101,7 @@ namespace FolderRenamer
             this.groupBox1.BackColor = System.Drawing.Color.Navy;
             this.groupBox1.Controls.Add(this.cmdMoveFolders);
             this.groupBox1.Controls.Add(this.groupBox2);
-            this.groupBox1.Controls.Add(this.cmdOK);
+            this.groupBox1.Controls.Add(this.lblStartingDirectory);
             this.groupBox1.Controls.Add(this.txtPath);
             this.groupBox1.Controls.Add(this.cmdGo);
             this.groupBox1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -114,9 +114,9 @@ namespace FolderRenamer
             // 
             // groupBox2
             // 
-            this.groupBox2.Controls.Add(this.lblFiles);
+            this.groupBox2.Controls.Add(this.lblChildFolders);
             this.groupBox2.Controls.Add(this.label3);
-            this.groupBox2.Controls.Add(this.lblFolders);
+            this.groupBox2.Controls.Add(this.lblParentFolders);
             this.groupBox2.Controls.Add(this.label1);
             this.groupBox2.Location = new System.Drawing.Point(8, 8);
             this.groupBox2.Name = "groupBox2";
@@ -125,13 +125,13 @@ namespace FolderRenamer
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "Status";
             // 
-            // lblFiles
+            // lblChildFolders
             // 
-            this.lblFiles.Location = new System.Drawing.Point(208, 48);
-            this.lblFiles.Name = "lblFiles";
-            this.lblFiles.Size = new System.Drawing.Size(144, 23);
-            this.lblFiles.TabIndex = 12;
-            this.lblFiles.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblChildFolders.Location = new System.Drawing.Point(208, 48);
+            this.lblChildFolders.Name = "lblChildFolders";
+            this.lblChildFolders.Size = new System.Drawing.Size(144, 23);
+            this.lblChildFolders.TabIndex = 12;
+            this.lblChildFolders.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label3
             // 
@@ -142,13 +142,13 @@ namespace FolderRenamer
             this.label3.Text = "Number Of Child Folder(s)";
             this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // lblFolders
+            // lblParentFolders
             // 
-            this.lblFolders.Location = new System.Drawing.Point(24, 48);
-            this.lblFolders.Name = "lblFolders";
-            this.lblFolders.Size = new System.Drawing.Size(144, 23);
-            this.lblFolders.TabIndex = 10;
-            this.lblFolders.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lblParentFolders.Location = new System.Drawing.Point(24, 48);
+            this.lblParentFolders.Name = "lblParentFolders";
+            this.lblParentFolders.Size = new System.Drawing.Size(144, 23);
+            this.lblParentFolders.TabIndex = 10;
+            this.lblParentFolders.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label1
             // 
@@ -161,13 +161,13 @@ namespace FolderRenamer
             this.label1.Text = "Number Of Parent Folder(s)";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // cmdOK
+            // lblStartingDirectory
             // 
-            this.cmdOK.Location = new System.Drawing.Point(8, 120);
-            this.cmdOK.Name = "cmdOK";
-            this.cmdOK.Size = new System.Drawing.Size(96, 23);
-            this.cmdOK.TabIndex = 3;
-            this.cmdOK.Text = "Starting Directory";
+            this.lblStartingDirectory.Location = new System.Drawing.Point(8, 120);
+            this.lblStartingDirectory.Name = "lblStartingDirectory";
+            this.lblStartingDirectory.Size = new System.Drawing.Size(96, 23);
+            this.lblStartingDirectory.TabIndex = 3;
+            this.lblStartingDirectory.Text = "Starting Directory";
             // 
             // txtPath
             // 
@@ -241,7 +241,7 @@ namespace FolderRenamer
 		/// Locks the inputs for the length of the run and unlocks them once ProcessDir returns or
 		/// fails.
 		/// </summary>
-		private void RunningThread1()
+		private void RunningRenameThread()
 		{
 			Set_Inputs_Enabled(false);
 			try
@@ -266,7 +266,7 @@ namespace FolderRenamer
 		/// <summary>
 		/// Only children exactly two levels below sourceDir are handled; deeper folders move along
 		/// with them. Any failing move or listing ends the run with an exception, which
-		/// RunningThread1 reports.
+		/// RunningRenameThread reports.
 		/// </summary>
 		private void ProcessDir(string sourceDir)
 		{			
@@ -282,12 +282,12 @@ namespace FolderRenamer
 				if((File.GetAttributes(Pdir) & FileAttributes.ReparsePoint) != FileAttributes.ReparsePoint)
 				{					
 					NoPFolders++;
-					Invoke((MethodInvoker)delegate { lblFolders.Text = NoPFolders.ToString(); });
+					Invoke((MethodInvoker)delegate { lblParentFolders.Text = NoPFolders.ToString(); });
 					fdir = Directory.GetDirectories(Pdir);
 					foreach(string dirs in fdir)
 					{
 						NoCFolders++;
-						Invoke((MethodInvoker)delegate { lblFiles.Text = NoCFolders.ToString(); });					
+						Invoke((MethodInvoker)delegate { lblChildFolders.Text = NoCFolders.ToString(); });					
 						InitialValue = string.Empty;
 						FinalValue = string.Empty;
 						OldValue = string.Empty;					
@@ -307,7 +307,6 @@ namespace FolderRenamer
 									if(InitialValue == string.Empty)
 									{
 										OldValue = InitialValue;
-										FinalValue = FinalValue;
 										InitialValue = strSlash;
 									}
 									else
@@ -342,7 +341,7 @@ namespace FolderRenamer
 				cmdMoveFolders.Enabled = false ;
 				// Builds fresh threads, so a second click after a finished run can still start.
 				initThreads();
-				FileThread1.Start();
+				RenameThread.Start();
 				
 			}
 			else
@@ -369,14 +368,14 @@ namespace FolderRenamer
 				NoPFolders = 0;
 				NoCFolders = 0;	
 				initThreads();
-				FileThread2.Start();				
+				MoveThread.Start();				
 			}
 			else
 			{
 				MessageBox.Show("Please enter the Directory where the Input Files are exists","Error",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 			}
 		}
-		private void RunningThread2()
+		private void RunningMoveThread()
 		{
 			Set_Inputs_Enabled(false);
 			try
@@ -408,12 +407,12 @@ namespace FolderRenamer
 				{					
 					
 					NoPFolders++;
-					Invoke((MethodInvoker)delegate { lblFolders.Text = NoPFolders.ToString(); });
+					Invoke((MethodInvoker)delegate { lblParentFolders.Text = NoPFolders.ToString(); });
 					fdir = Directory.GetDirectories(Pdir);
 					foreach(string dirs in fdir)
 					{
 						NoCFolders++;
-						Invoke((MethodInvoker)delegate { lblFiles.Text = NoCFolders.ToString(); });	
+						Invoke((MethodInvoker)delegate { lblChildFolders.Text = NoCFolders.ToString(); });	
 						InitialValue = string.Empty;
 						FinalValue = string.Empty;
 						OldValue = string.Empty;						
@@ -428,7 +427,6 @@ namespace FolderRenamer
 									if(InitialValue == string.Empty)
 									{
 										OldValue = InitialValue;
-										FinalValue = FinalValue;
 										InitialValue = strSlash;
 									}
 									else
@@ -457,13 +455,13 @@ namespace FolderRenamer
 		{
 			// Only a thread still running is aborted; a finished or never-started one is just
 			// dropped.
-			if(FileThread1.IsAlive)
-				FileThread1.Abort();
-			FileThread1 = null;
+			if(RenameThread.IsAlive)
+				RenameThread.Abort();
+			RenameThread = null;
 
-			if(FileThread2.IsAlive)
-				FileThread2.Abort();
-			FileThread2 = null;
+			if(MoveThread.IsAlive)
+				MoveThread.Abort();
+			MoveThread = null;
 		}		
 	}
 }

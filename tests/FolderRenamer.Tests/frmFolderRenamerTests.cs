@@ -50,7 +50,7 @@ namespace FolderRenamer.Tests
                 string caption = box.Text;
                 box.Invoke((MethodInvoker)box.Close);
 
-                Thread worker = (Thread)typeof(frmFolderRenamer).GetField(button == "cmdGo" ? "FileThread1" : "FileThread2", flags).GetValue(form);
+                Thread worker = (Thread)typeof(frmFolderRenamer).GetField(button == "cmdGo" ? "RenameThread" : "MoveThread", flags).GetValue(form);
                 while (worker.IsAlive && watch.Elapsed.TotalSeconds < 30)
                     Application.DoEvents();
                 Assert.True(((Button)typeof(frmFolderRenamer).GetField("cmdGo", flags).GetValue(form)).Enabled);
