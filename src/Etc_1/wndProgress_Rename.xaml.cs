@@ -73,7 +73,6 @@ namespace FolderRenamer.Etc_1
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Rename_Folder()
         {
-            List<string> list = new List<string>();
             string value = "";
             this._NotRename_Src_Path_Foldername.Clear();
             this._NotRename_Dest_Path_Foldername.Clear();
@@ -81,12 +80,12 @@ namespace FolderRenamer.Etc_1
 
             this.progressBar1.Minimum = 0.0;
             // The bar counts entries in this list, so the loop below must walk the same list.
-            this.progressBar1.Maximum = (double)this._FolderInfo_List._ALSADEX_FolderInfo_List.Count;
+            this.progressBar1.Maximum = this._FolderInfo_List._ALSADEX_FolderInfo_List.Count;
             this.progressBar1.Value = 0.0;
-            double num = 0.0;
+            double renamed_Count = 0.0;
             // Progress updates go through this delegate so they can be queued on the Dispatcher
             // below.
-            wndProgress_RenameSrc.Del delegate2 = new wndProgress_RenameSrc.Del(this.progressBar1.SetValue);
+            wndProgress_RenameSrc.Del set_ProgressValue = new wndProgress_RenameSrc.Del(this.progressBar1.SetValue);
 
             // The three _NotRename_ lists grow together, one entry per failure, so index i in each
             // refers to the same folder. Regulate_ErrorReport depends on this.
@@ -101,8 +100,8 @@ namespace FolderRenamer.Etc_1
                     value = this.Change_Foldername_Perfect(this._FolderInfo_List._Ori_ALSADEX_FolderInfo_List[i].Ori_Path, this._FolderInfo_List._ALSADEX_FolderInfo_List[i].Dest_Pure_Foldername);
                     
                     // An unchanged path is skipped without an error entry and without advancing
-                    // num. The bar then only reaches its maximum through the assignment after the
-                    // loop.
+                    // renamed_Count. The bar then only reaches its maximum through the assignment
+                    // after the loop.
                     if (this._FolderInfo_List._ALSADEX_FolderInfo_List[i].Ori_Path == value)
                     {
                         continue;
@@ -131,13 +130,13 @@ namespace FolderRenamer.Etc_1
                     
                     // 폴더 명칭 변경하기 
                     Directory.Move(this._FolderInfo_List._ALSADEX_FolderInfo_List[i].Ori_Path, value);
-                    num += 1.0;
+                    renamed_Count += 1.0;
                     // The call is synchronous at Background priority, so pending render work runs
                     // first and the bar repaints while this loop holds the UI thread.
-                    base.Dispatcher.Invoke(delegate2, DispatcherPriority.Background, new object[]
+                    base.Dispatcher.Invoke(set_ProgressValue, DispatcherPriority.Background, new object[]
                     {
                         RangeBase.ValueProperty,
-                        num
+                        renamed_Count
                     });
                 }
                 catch
@@ -151,7 +150,7 @@ namespace FolderRenamer.Etc_1
                 }
             }
             // This forces the bar to full even when entries were skipped or failed.
-            this.progressBar1.Value = (double)this._FolderInfo_List._ALSADEX_FolderInfo_List.Count;
+            this.progressBar1.Value = this._FolderInfo_List._ALSADEX_FolderInfo_List.Count;
             this.txbStatus.Text = oeMpmHrWn1deA2Q4c7.rifyIKmecwEd5Aku7U.iTybVLklrv(46118);
             // Close stays disabled until the loop ends, so the dialog cannot be dismissed in the
             // middle of a batch.
@@ -166,7 +165,6 @@ namespace FolderRenamer.Etc_1
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Rename_Folder_FromExcel()
         {
-            List<string> list = new List<string>();
             string value = "";
             this._NotRename_Src_Path_Foldername.Clear();
             this._NotRename_Dest_Path_Foldername.Clear();
@@ -175,10 +173,10 @@ namespace FolderRenamer.Etc_1
             this.progressBar1.Minimum = 0.0;
             // The count comes from the Excel list. Each target is a full Dest_Path taken from the
             // working Excel list, as in Rename_Folder_FromTxt, not built by Change_Foldername_Perfect.
-            this.progressBar1.Maximum = (double)this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel.Count;
+            this.progressBar1.Maximum = this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel.Count;
             this.progressBar1.Value = 0.0;
-            double num = 0.0;
-            wndProgress_RenameSrc.Del delegate2 = new wndProgress_RenameSrc.Del(this.progressBar1.SetValue);
+            double renamed_Count = 0.0;
+            wndProgress_RenameSrc.Del set_ProgressValue = new wndProgress_RenameSrc.Del(this.progressBar1.SetValue);
             for (int i = 0; i < this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel.Count; i++)
             {
                 try
@@ -211,11 +209,11 @@ namespace FolderRenamer.Etc_1
                     
                     // 폴더 명칭 변경하기 
                     Directory.Move(this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel[i].Ori_Path, value);
-                    num += 1.0;
-                    base.Dispatcher.Invoke(delegate2, DispatcherPriority.Background, new object[]
+                    renamed_Count += 1.0;
+                    base.Dispatcher.Invoke(set_ProgressValue, DispatcherPriority.Background, new object[]
                     {
                         RangeBase.ValueProperty,
-                        num
+                        renamed_Count
                     });
                 }
                 catch
@@ -227,7 +225,7 @@ namespace FolderRenamer.Etc_1
                     this._NotRename_Error_Cause.Add(102);
                 }
             }
-            this.progressBar1.Value = (double)this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel.Count;
+            this.progressBar1.Value = this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel.Count;
             this.txbStatus.Text = oeMpmHrWn1deA2Q4c7.rifyIKmecwEd5Aku7U.iTybVLklrv(46118);
             this.btClose.IsEnabled = true;
             if (this._NotRename_Src_Path_Foldername.Count >= 1)
@@ -239,17 +237,16 @@ namespace FolderRenamer.Etc_1
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Rename_Folder_FromTxt()
         {
-            List<string> list = new List<string>();
             string value = "";
             this._NotRename_Src_Path_Foldername.Clear();
             this._NotRename_Dest_Path_Foldername.Clear();
             this._NotRename_Error_Cause.Clear();
             this.progressBar1.Minimum = 0.0;
             // Text-list entries are held in the same _FromExcel lists as spreadsheet entries.
-            this.progressBar1.Maximum = (double)this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel.Count;
+            this.progressBar1.Maximum = this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel.Count;
             this.progressBar1.Value = 0.0;
-            double num = 0.0;
-            wndProgress_RenameSrc.Del delegate2 = new wndProgress_RenameSrc.Del(this.progressBar1.SetValue);
+            double renamed_Count = 0.0;
+            wndProgress_RenameSrc.Del set_ProgressValue = new wndProgress_RenameSrc.Del(this.progressBar1.SetValue);
             for (int i = 0; i < this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel.Count; i++)
             {
                 try
@@ -279,11 +276,11 @@ namespace FolderRenamer.Etc_1
                     }
 
                     Directory.Move(this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel[i].Ori_Path, value);
-                    num += 1.0;
-                    base.Dispatcher.Invoke(delegate2, DispatcherPriority.Background, new object[]
+                    renamed_Count += 1.0;
+                    base.Dispatcher.Invoke(set_ProgressValue, DispatcherPriority.Background, new object[]
                     {
                         RangeBase.ValueProperty,
-                        num
+                        renamed_Count
                     });
                 }
                 catch
@@ -294,7 +291,7 @@ namespace FolderRenamer.Etc_1
                     this._NotRename_Error_Cause.Add(102);
                 }
             }
-            this.progressBar1.Value = (double)this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel.Count;
+            this.progressBar1.Value = this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel.Count;
             this.txbStatus.Text = oeMpmHrWn1deA2Q4c7.rifyIKmecwEd5Aku7U.iTybVLklrv(46118);
             this.btClose.IsEnabled = true;
             if (this._NotRename_Src_Path_Foldername.Count >= 1)
@@ -308,11 +305,8 @@ namespace FolderRenamer.Etc_1
         {
             // Setting DialogResult closes a window that was opened with ShowDialog. The Close call
             // covers a window shown without it.
-            base.DialogResult = new bool?(true);
-            if (this != null)
-            {
-                base.Close();
-            }
+            base.DialogResult = true;
+            base.Close();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -353,23 +347,20 @@ namespace FolderRenamer.Etc_1
         {
             string result = "";
             // Splitting on DirectorySeparatorChar keeps every segment except the last one.
-            string[] array = Ori_Path.Split(new char[]
+            string[] segments = Ori_Path.Split(System.IO.Path.DirectorySeparatorChar);
+            for (int i = 0; i < segments.Length; i++)
             {
-                System.IO.Path.DirectorySeparatorChar
-            });
-            for (int i = 0; i < array.Length; i++)
-            {
-                if (i < array.Length - 1)
+                if (i < segments.Length - 1)
                 {
                     // The first segment is taken without a leading joiner, so a drive root such as
                     // "C:" stays at the front.
                     if (result == "")
                     {
-                        result = array[i];
+                        result = segments[i];
                     }
                     else
                     {
-                        result = result + oeMpmHrWn1deA2Q4c7.rifyIKmecwEd5Aku7U.iTybVLklrv(1784) + array[i];
+                        result = result + oeMpmHrWn1deA2Q4c7.rifyIKmecwEd5Aku7U.iTybVLklrv(1784) + segments[i];
                     }
                 }
                 else

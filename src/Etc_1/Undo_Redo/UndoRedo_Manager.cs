@@ -114,27 +114,27 @@ namespace FolderRenamer.Etc_1.Undo_Redo
             // slots must have the same length.
             for (int i = 0; i < this._WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index].Count; i++)
             {
-                ALSADEX_FolderInfo alsadex_FolderInfo = new ALSADEX_FolderInfo();
-                alsadex_FolderInfo.Ori_Pure_Foldername = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Pure_Foldername;
-                alsadex_FolderInfo.Ori_Path = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Path;
-                alsadex_FolderInfo.Dest_Pure_Foldername = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Pure_Foldername;
-                alsadex_FolderInfo.Dest_Path = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Path;
-                alsadex_FolderInfo.Ori_Create_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Create_Time;
-                alsadex_FolderInfo.Ori_LastWrite_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_LastWrite_Time;
-                alsadex_FolderInfo.Dest_Creation_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Creation_Time;
-                alsadex_FolderInfo.Dest_LastWriteTime_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_LastWriteTime_Time;
-                folderinfo_list._Ori_ALSADEX_FolderInfo_List.Add(alsadex_FolderInfo);
-                ALSADEX_FolderInfo alsadex_FolderInfo2 = new ALSADEX_FolderInfo();
-                alsadex_FolderInfo2.Ori_Pure_Foldername = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Pure_Foldername;
-                alsadex_FolderInfo2.Ori_Path = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Path;
-                alsadex_FolderInfo2.Dest_Pure_Foldername = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Pure_Foldername;
-                alsadex_FolderInfo2.Dest_Path = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Path;
-                alsadex_FolderInfo2.Ori_Create_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Create_Time;
-                alsadex_FolderInfo2.Ori_LastWrite_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_LastWrite_Time;
-                alsadex_FolderInfo2.Dest_Creation_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Creation_Time;
-                alsadex_FolderInfo2.Dest_LastWriteTime_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_LastWriteTime_Time;
+                ALSADEX_FolderInfo ori_FolderInfo = new ALSADEX_FolderInfo();
+                ori_FolderInfo.Ori_Pure_Foldername = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Pure_Foldername;
+                ori_FolderInfo.Ori_Path = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Path;
+                ori_FolderInfo.Dest_Pure_Foldername = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Pure_Foldername;
+                ori_FolderInfo.Dest_Path = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Path;
+                ori_FolderInfo.Ori_Create_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Create_Time;
+                ori_FolderInfo.Ori_LastWrite_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_LastWrite_Time;
+                ori_FolderInfo.Dest_Creation_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Creation_Time;
+                ori_FolderInfo.Dest_LastWriteTime_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_LastWriteTime_Time;
+                folderinfo_list._Ori_ALSADEX_FolderInfo_List.Add(ori_FolderInfo);
+                ALSADEX_FolderInfo working_FolderInfo = new ALSADEX_FolderInfo();
+                working_FolderInfo.Ori_Pure_Foldername = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Pure_Foldername;
+                working_FolderInfo.Ori_Path = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Path;
+                working_FolderInfo.Dest_Pure_Foldername = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Pure_Foldername;
+                working_FolderInfo.Dest_Path = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Path;
+                working_FolderInfo.Ori_Create_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Create_Time;
+                working_FolderInfo.Ori_LastWrite_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_LastWrite_Time;
+                working_FolderInfo.Dest_Creation_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Creation_Time;
+                working_FolderInfo.Dest_LastWriteTime_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_LastWriteTime_Time;
 
-                folderinfo_list._ALSADEX_FolderInfo_List.Add(alsadex_FolderInfo2);
+                folderinfo_list._ALSADEX_FolderInfo_List.Add(working_FolderInfo);
             }
             // Items.Refresh is needed because the lists are refilled in place and the ListView is
             // not notified otherwise.
@@ -154,26 +154,26 @@ namespace FolderRenamer.Etc_1.Undo_Redo
             folderinfo_list._ALSADEX_FolderInfo_List.Clear();
             for (int i = 0; i < this._WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index].Count; i++)
             {
-                ALSADEX_FolderInfo alsadex_FolderInfo = new ALSADEX_FolderInfo();
-                alsadex_FolderInfo.Ori_Pure_Foldername = this._WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Pure_Foldername;
-                alsadex_FolderInfo.Ori_Path = this._WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Path;
-                alsadex_FolderInfo.Dest_Pure_Foldername = this._WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Pure_Foldername;
-                alsadex_FolderInfo.Dest_Path = this._WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Path;
-                alsadex_FolderInfo.Ori_Create_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Create_Time;
-                alsadex_FolderInfo.Ori_LastWrite_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_LastWrite_Time;
-                alsadex_FolderInfo.Dest_Creation_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Creation_Time;
-                alsadex_FolderInfo.Dest_LastWriteTime_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_LastWriteTime_Time;
-                folderinfo_list._Ori_ALSADEX_FolderInfo_List.Add(alsadex_FolderInfo);
-                ALSADEX_FolderInfo alsadex_FolderInfo2 = new ALSADEX_FolderInfo();
-                alsadex_FolderInfo2.Ori_Pure_Foldername = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Pure_Foldername;
-                alsadex_FolderInfo2.Ori_Path = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Path;
-                alsadex_FolderInfo2.Dest_Pure_Foldername = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Pure_Foldername;
-                alsadex_FolderInfo2.Dest_Path = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Path;
-                alsadex_FolderInfo2.Ori_Create_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Create_Time;
-                alsadex_FolderInfo2.Ori_LastWrite_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_LastWrite_Time;
-                alsadex_FolderInfo2.Dest_Creation_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Creation_Time;
-                alsadex_FolderInfo2.Dest_LastWriteTime_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_LastWriteTime_Time;
-                folderinfo_list._ALSADEX_FolderInfo_List.Add(alsadex_FolderInfo2);
+                ALSADEX_FolderInfo ori_FolderInfo = new ALSADEX_FolderInfo();
+                ori_FolderInfo.Ori_Pure_Foldername = this._WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Pure_Foldername;
+                ori_FolderInfo.Ori_Path = this._WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Path;
+                ori_FolderInfo.Dest_Pure_Foldername = this._WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Pure_Foldername;
+                ori_FolderInfo.Dest_Path = this._WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Path;
+                ori_FolderInfo.Ori_Create_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Create_Time;
+                ori_FolderInfo.Ori_LastWrite_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_LastWrite_Time;
+                ori_FolderInfo.Dest_Creation_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Creation_Time;
+                ori_FolderInfo.Dest_LastWriteTime_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_LastWriteTime_Time;
+                folderinfo_list._Ori_ALSADEX_FolderInfo_List.Add(ori_FolderInfo);
+                ALSADEX_FolderInfo working_FolderInfo = new ALSADEX_FolderInfo();
+                working_FolderInfo.Ori_Pure_Foldername = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Pure_Foldername;
+                working_FolderInfo.Ori_Path = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Path;
+                working_FolderInfo.Dest_Pure_Foldername = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Pure_Foldername;
+                working_FolderInfo.Dest_Path = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Path;
+                working_FolderInfo.Ori_Create_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Create_Time;
+                working_FolderInfo.Ori_LastWrite_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_LastWrite_Time;
+                working_FolderInfo.Dest_Creation_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Creation_Time;
+                working_FolderInfo.Dest_LastWriteTime_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_LastWriteTime_Time;
+                folderinfo_list._ALSADEX_FolderInfo_List.Add(working_FolderInfo);
             }
             listView1.Items.Refresh();
         }
@@ -216,7 +216,7 @@ namespace FolderRenamer.Etc_1.Undo_Redo
             {
                 main_window.btUndo.IsEnabled = true;
             }
-            else if (this._Curr_Indicator_Index <= 0)
+            else
             {
                 main_window.btUndo.IsEnabled = false;
             }
@@ -227,17 +227,14 @@ namespace FolderRenamer.Etc_1.Undo_Redo
                 main_window.btRedo.IsEnabled = true;
                 return;
             }
-            if (this._Curr_Indicator_Index >= this._SavedWork_Count - 1)
-            {
-                main_window.btRedo.IsEnabled = false;
-            }
+            main_window.btRedo.IsEnabled = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void First_Create_List()
         {
-            // The loop runs to 200, matching the array sizes set in the constructor.
-            for (int i = 0; i < 200; i++)
+            // Both arrays have the size set in the constructor.
+            for (int i = 0; i < this._WH_ALSADEX_FolderInfo_List.Length; i++)
             {
                 this._WH_Ori_ALSADEX_FolderInfo_List[i] = new List<ALSADEX_FolderInfo>();
                 this._WH_ALSADEX_FolderInfo_List[i] = new List<ALSADEX_FolderInfo>();
