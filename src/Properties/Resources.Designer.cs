@@ -25,34 +25,34 @@ namespace FolderRenamer.Properties
 
         internal static CultureInfo Culture { get; set; }
 
-        internal static string key_insert
+        internal static string key_AddFolder
         {
-            get { return ResourceManager.GetString("key_insert", Culture); }
+            get { return ResourceManager.GetString("key_AddFolder", Culture); }
         }
 
-        internal static string key_Checkvideodownloader
+        internal static string key_Undo
         {
-            get { return ResourceManager.GetString("key_Checkvideodownloader", Culture); }
+            get { return ResourceManager.GetString("key_Undo", Culture); }
         }
 
-        internal static string key_Cleanmkv
+        internal static string key_Redo
         {
-            get { return ResourceManager.GetString("key_Cleanmkv", Culture); }
+            get { return ResourceManager.GetString("key_Redo", Culture); }
         }
 
-        internal static string key_pahealreencode
+        internal static string key_Up
         {
-            get { return ResourceManager.GetString("key_pahealreencode", Culture); }
+            get { return ResourceManager.GetString("key_Up", Culture); }
         }
 
-        internal static string key_Youtubetitlerenamer
+        internal static string key_Down
         {
-            get { return ResourceManager.GetString("key_Youtubetitlerenamer", Culture); }
+            get { return ResourceManager.GetString("key_Down", Culture); }
         }
 
-        internal static string key_Schedule
+        internal static string key_SortList
         {
-            get { return ResourceManager.GetString("key_Schedule", Culture); }
+            get { return ResourceManager.GetString("key_SortList", Culture); }
         }
 
         internal static string key_Delete
@@ -60,59 +60,59 @@ namespace FolderRenamer.Properties
             get { return ResourceManager.GetString("key_Delete", Culture); }
         }
 
-        internal static string key_mousefo1lder
+        internal static string key_AllDelete
         {
-            get { return ResourceManager.GetString("key_mousefo1lder", Culture); }
+            get { return ResourceManager.GetString("key_AllDelete", Culture); }
         }
 
-        internal static string key_Restarttranscodingvideos
+        internal static string key_Run
         {
-            get { return ResourceManager.GetString("key_Restarttranscodingvideos", Culture); }
+            get { return ResourceManager.GetString("key_Run", Culture); }
         }
 
-        internal static string key_Run_convertor
+        internal static string key_Exit
         {
-            get { return ResourceManager.GetString("key_Run_convertor", Culture); }
+            get { return ResourceManager.GetString("key_Exit", Culture); }
         }
 
-        internal static string key_Reboot_program
+        internal static string key_Replace_String
         {
-            get { return ResourceManager.GetString("key_Reboot_program", Culture); }
+            get { return ResourceManager.GetString("key_Replace_String", Culture); }
         }
 
-        internal static string key_Setting_display
+        internal static string key_Add_Start_String
         {
-            get { return ResourceManager.GetString("key_Setting_display", Culture); }
+            get { return ResourceManager.GetString("key_Add_Start_String", Culture); }
         }
 
-        internal static string key_Folderrename_from_url
+        internal static string key_Add_Last_String
         {
-            get { return ResourceManager.GetString("key_Folderrename_from_url", Culture); }
+            get { return ResourceManager.GetString("key_Add_Last_String", Culture); }
         }
 
-        internal static string key_Anydesk_kill
+        internal static string key_Delete_Range_String1
         {
-            get { return ResourceManager.GetString("key_Anydesk_kill", Culture); }
+            get { return ResourceManager.GetString("key_Delete_Range_String1", Culture); }
         }
 
-        internal static string key_HtmlToExcel
+        internal static string key_Delete_Range_String2
         {
-            get { return ResourceManager.GetString("key_HtmlToExcel", Culture); }
+            get { return ResourceManager.GetString("key_Delete_Range_String2", Culture); }
         }
 
-        internal static string key_Jav_tag_concatenator
+        internal static string key_Add_Number
         {
-            get { return ResourceManager.GetString("key_Jav_tag_concatenator", Culture); }
+            get { return ResourceManager.GetString("key_Add_Number", Culture); }
         }
 
-        internal static string key_Jav_Rating_stars
+        internal static string key_ChangeUpperLowerCase
         {
-            get { return ResourceManager.GetString("key_Jav_Rating_stars", Culture); }
+            get { return ResourceManager.GetString("key_ChangeUpperLowerCase", Culture); }
         }
 
-        internal static string key_Jav_Actorname2name
+        internal static string key_ChangeLocation
         {
-            get { return ResourceManager.GetString("key_Jav_Actorname2name", Culture); }
+            get { return ResourceManager.GetString("key_ChangeLocation", Culture); }
         }
 
         internal static string key_Language_Translate
@@ -120,54 +120,54 @@ namespace FolderRenamer.Properties
             get { return ResourceManager.GetString("key_Language_Translate", Culture); }
         }
 
-        internal static string key_Jav_Mark_source_original
+        internal static string key_Modify_Direct
         {
-            get { return ResourceManager.GetString("key_Jav_Mark_source_original", Culture); }
+            get { return ResourceManager.GetString("key_Modify_Direct", Culture); }
         }
 
-        internal static string key_Jav_Mark_source_modified
+        internal static string key_Insert_String
         {
-            get { return ResourceManager.GetString("key_Jav_Mark_source_modified", Culture); }
+            get { return ResourceManager.GetString("key_Insert_String", Culture); }
         }
 
-        internal static string key_Jav_Season_remove_in_folder
+        internal static string key_Move_String
         {
-            get { return ResourceManager.GetString("key_Jav_Season_remove_in_folder", Culture); }
+            get { return ResourceManager.GetString("key_Move_String", Culture); }
         }
 
-        internal static string key_Jav_Season_remove_in_folder_by_option
+        internal static string key_DateTime_ToFoldername
         {
-            get { return ResourceManager.GetString("key_Jav_Season_remove_in_folder_by_option", Culture); }
+            get { return ResourceManager.GetString("key_DateTime_ToFoldername", Culture); }
         }
 
-        internal static string key_Jav_Copy_directorname_to_code
+        internal static string key_Delete_String
         {
-            get { return ResourceManager.GetString("key_Jav_Copy_directorname_to_code", Culture); }
+            get { return ResourceManager.GetString("key_Delete_String", Culture); }
         }
 
-        internal static string key_Folder_Clone
+        internal static string key_Num_ToDigitNum
         {
-            get { return ResourceManager.GetString("key_Folder_Clone", Culture); }
+            get { return ResourceManager.GetString("key_Num_ToDigitNum", Culture); }
         }
 
-        internal static string key_Jav_highlight_original
+        internal static string key_Split_String
         {
-            get { return ResourceManager.GetString("key_Jav_highlight_original", Culture); }
+            get { return ResourceManager.GetString("key_Split_String", Culture); }
         }
 
-        internal static string key_Jav_highlight_modified
+        internal static string key_Regular_Expression
         {
-            get { return ResourceManager.GetString("key_Jav_highlight_modified", Culture); }
+            get { return ResourceManager.GetString("key_Regular_Expression", Culture); }
         }
 
-        internal static string key_Registorall
+        internal static string key_Increase_Number
         {
-            get { return ResourceManager.GetString("key_Registorall", Culture); }
+            get { return ResourceManager.GetString("key_Increase_Number", Culture); }
         }
 
-        internal static string key_Apply_new_directorname
+        internal static string key_Process_Space
         {
-            get { return ResourceManager.GetString("key_Apply_new_directorname", Culture); }
+            get { return ResourceManager.GetString("key_Process_Space", Culture); }
         }
     }
 }

@@ -95,35 +95,35 @@ namespace FolderRenamer.Etc_1.Shortcut_Key
         /// </summary>
         public static void Set_DefaultName()
         {
-            _Name_List.Add(Properties.Resources.key_insert);
-            _Name_List.Add(Properties.Resources.key_Checkvideodownloader);
-            _Name_List.Add(Properties.Resources.key_Cleanmkv);
-            _Name_List.Add(Properties.Resources.key_pahealreencode);
-            _Name_List.Add(Properties.Resources.key_Youtubetitlerenamer);
-            _Name_List.Add(Properties.Resources.key_Schedule);
+            _Name_List.Add(Properties.Resources.key_AddFolder);
+            _Name_List.Add(Properties.Resources.key_Undo);
+            _Name_List.Add(Properties.Resources.key_Redo);
+            _Name_List.Add(Properties.Resources.key_Up);
+            _Name_List.Add(Properties.Resources.key_Down);
+            _Name_List.Add(Properties.Resources.key_SortList);
             _Name_List.Add(Properties.Resources.key_Delete);
-            _Name_List.Add(Properties.Resources.key_mousefo1lder);
-            _Name_List.Add(Properties.Resources.key_Restarttranscodingvideos);
-            _Name_List.Add(Properties.Resources.key_Run_convertor);
-            _Name_List.Add(Properties.Resources.key_Reboot_program);
-            _Name_List.Add(Properties.Resources.key_Setting_display);
-            _Name_List.Add(Properties.Resources.key_Folderrename_from_url);
-            _Name_List.Add(Properties.Resources.key_Anydesk_kill);
-            _Name_List.Add(Properties.Resources.key_HtmlToExcel);
-            _Name_List.Add(Properties.Resources.key_Jav_tag_concatenator);
-            _Name_List.Add(Properties.Resources.key_Jav_Rating_stars);
-            _Name_List.Add(Properties.Resources.key_Jav_Actorname2name);
+            _Name_List.Add(Properties.Resources.key_AllDelete);
+            _Name_List.Add(Properties.Resources.key_Run);
+            _Name_List.Add(Properties.Resources.key_Exit);
+            _Name_List.Add(Properties.Resources.key_Replace_String);
+            _Name_List.Add(Properties.Resources.key_Add_Start_String);
+            _Name_List.Add(Properties.Resources.key_Add_Last_String);
+            _Name_List.Add(Properties.Resources.key_Delete_Range_String1);
+            _Name_List.Add(Properties.Resources.key_Delete_Range_String2);
+            _Name_List.Add(Properties.Resources.key_Add_Number);
+            _Name_List.Add(Properties.Resources.key_ChangeUpperLowerCase);
+            _Name_List.Add(Properties.Resources.key_ChangeLocation);
             _Name_List.Add(Properties.Resources.key_Language_Translate);
-            _Name_List.Add(Properties.Resources.key_Jav_Mark_source_original);
-            _Name_List.Add(Properties.Resources.key_Jav_Mark_source_modified);
-            _Name_List.Add(Properties.Resources.key_Jav_Season_remove_in_folder);
-            _Name_List.Add(Properties.Resources.key_Jav_Season_remove_in_folder_by_option);
-            _Name_List.Add(Properties.Resources.key_Jav_Copy_directorname_to_code);
-            _Name_List.Add(Properties.Resources.key_Folder_Clone);
-            _Name_List.Add(Properties.Resources.key_Jav_highlight_original);
-            _Name_List.Add(Properties.Resources.key_Jav_highlight_modified);
-            _Name_List.Add(Properties.Resources.key_Registorall);
-            _Name_List.Add(Properties.Resources.key_Apply_new_directorname);
+            _Name_List.Add(Properties.Resources.key_Modify_Direct);
+            _Name_List.Add(Properties.Resources.key_Insert_String);
+            _Name_List.Add(Properties.Resources.key_Move_String);
+            _Name_List.Add(Properties.Resources.key_DateTime_ToFoldername);
+            _Name_List.Add(Properties.Resources.key_Delete_String);
+            _Name_List.Add(Properties.Resources.key_Num_ToDigitNum);
+            _Name_List.Add(Properties.Resources.key_Split_String);
+            _Name_List.Add(Properties.Resources.key_Regular_Expression);
+            _Name_List.Add(Properties.Resources.key_Increase_Number);
+            _Name_List.Add(Properties.Resources.key_Process_Space);
             _Name_List.Add("");
         }
 
