@@ -432,7 +432,7 @@ namespace FolderRenamer
                 else if (Hot_Key._Enable_List[i] == true)
                 {
                     // 단축키 툴팁 읽어오기
-                    OutStr = Hot_Key.Get_Hotkey_WithKeyNum((Int32)i);
+                    OutStr = Hot_Key.Get_Hotkey_WithKeyNum(i);
                 }
 
                 switch (i)
@@ -1214,7 +1214,7 @@ namespace FolderRenamer
 
             Refresh_Listview_Data();
 
-            lvName.SelectedIndex = (Int32)(_SelectedIndex_OfListview - 1);
+            lvName.SelectedIndex = _SelectedIndex_OfListview - 1;
 
             OneModifyHistory _OneModifyHistory = new OneModifyHistory();
             _OneModifyHistory._Kind = "폴더열기";
@@ -1273,15 +1273,15 @@ namespace FolderRenamer
             _FolderInfo_List._ALSADEX_FolderInfo_List.RemoveAt(_SelectedIndex_OfListview);
             // The bound above keeps the insert position at or below the last index after the
             // removal.
-            _FolderInfo_List._ALSADEX_FolderInfo_List.Insert((Int32)(_SelectedIndex_OfListview + 1), CurrFile);
+            _FolderInfo_List._ALSADEX_FolderInfo_List.Insert(_SelectedIndex_OfListview + 1, CurrFile);
             ALSADEX_FolderInfo CurrOri = _FolderInfo_List._Ori_ALSADEX_FolderInfo_List[_SelectedIndex_OfListview];
             _FolderInfo_List._Ori_ALSADEX_FolderInfo_List.RemoveAt(_SelectedIndex_OfListview);
-            _FolderInfo_List._Ori_ALSADEX_FolderInfo_List.Insert((Int32)(_SelectedIndex_OfListview + 1), CurrOri);
+            _FolderInfo_List._Ori_ALSADEX_FolderInfo_List.Insert(_SelectedIndex_OfListview + 1, CurrOri);
 
 
             Refresh_Listview_Data();
 
-            lvName.SelectedIndex = (Int32)(_SelectedIndex_OfListview + 1);
+            lvName.SelectedIndex = _SelectedIndex_OfListview + 1;
 
             OneModifyHistory _OneModifyHistory = new OneModifyHistory();
             _OneModifyHistory._Kind = "폴더열기";
@@ -1349,11 +1349,11 @@ namespace FolderRenamer
                 {
                     if (_SelectedIndex_OfListview >= lvName.Items.Count)
                     {
-                        lvName.SelectedIndex = (Int32)(lvName.Items.Count - 1);
+                        lvName.SelectedIndex = lvName.Items.Count - 1;
                     }
                     else
                     {
-                        lvName.SelectedIndex = (Int32)(_SelectedIndex_OfListview);
+                        lvName.SelectedIndex = _SelectedIndex_OfListview;
                     }
                 }
             }

@@ -84,15 +84,13 @@ namespace FolderRenamer.Precess_File
 
             // Setting DialogResult throws unless the window was opened with ShowDialog.
             this.DialogResult = true;
-            if (this != null)
-                this.Close();
+            this.Close();
         }
 
         private void btnCancel_Click(object sender, RoutedEventArgs e)
         {
             this.DialogResult = false;
-            if (this != null)
-                this.Close();
+            this.Close();
         }
 
         /// <summary>

@@ -56,37 +56,37 @@ public partial class wndDelete_String : Window
 		else if (rbDelete_English_Only.IsChecked == true)
 		{
 			_MainWindow.__Function_FolderInfo.Delete_English_Only(_MainWindow);
-			OneModifyHistory item2 = new OneModifyHistory
+			OneModifyHistory item = new OneModifyHistory
 			{
 				_Kind = rifyIKmecwEd5Aku7U.iTybVLklrv(29062),
 				_Title = rifyIKmecwEd5Aku7U.iTybVLklrv(34296),
 				_Contents = rifyIKmecwEd5Aku7U.iTybVLklrv(34320)
 			};
-			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item2);
+			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item);
 			_MainWindow._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 		}
 		else if (rbDelete_SpecialChar_Only.IsChecked == true)
 		{
 			_MainWindow.__Function_FolderInfo.Delete_SpecialChar_Only(_MainWindow);
-			OneModifyHistory item3 = new OneModifyHistory
+			OneModifyHistory item = new OneModifyHistory
 			{
 				_Kind = rifyIKmecwEd5Aku7U.iTybVLklrv(29062),
 				_Title = rifyIKmecwEd5Aku7U.iTybVLklrv(34350),
 				_Contents = rifyIKmecwEd5Aku7U.iTybVLklrv(34378)
 			};
-			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item3);
+			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item);
 			_MainWindow._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 		}
 		else if (rbDelete_Emoji_Only.IsChecked == true)
 		{
 			_MainWindow.__Function_FolderInfo.Delete_Emoji_Only(_MainWindow);
-			OneModifyHistory item4 = new OneModifyHistory
+			OneModifyHistory item = new OneModifyHistory
 			{
 				_Kind = rifyIKmecwEd5Aku7U.iTybVLklrv(29062),
 				_Title = rifyIKmecwEd5Aku7U.iTybVLklrv(34412),
 				_Contents = rifyIKmecwEd5Aku7U.iTybVLklrv(34452)
 			};
-			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item4);
+			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item);
 			_MainWindow._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 		}
 		else if (rbDelete_Number_Only.IsChecked == true)
@@ -94,13 +94,13 @@ public partial class wndDelete_String : Window
 			// Deleting digits calls Delete_AllNumber, and keeping them calls Leave_Number; the
 			// names do not follow the Delete_/Remain_ pattern used by the other rules.
 			_MainWindow.__Function_FolderInfo.Delete_AllNumber(_MainWindow);
-			OneModifyHistory item5 = new OneModifyHistory
+			OneModifyHistory item = new OneModifyHistory
 			{
 				_Kind = rifyIKmecwEd5Aku7U.iTybVLklrv(29062),
 				_Title = rifyIKmecwEd5Aku7U.iTybVLklrv(34498),
 				_Contents = rifyIKmecwEd5Aku7U.iTybVLklrv(34522)
 			};
-			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item5);
+			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item);
 			_MainWindow._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 		}
 		else if (rbDelete_UserString_Only.IsChecked == true)
@@ -108,25 +108,25 @@ public partial class wndDelete_String : Window
 			// The typed text is passed as it stands, with no trimming and no check for empty, so
 			// whatever the callee does with an empty string applies here.
 			_MainWindow.__Function_FolderInfo.Delete_UserString_Only(_MainWindow, txtUserString.Text);
-			OneModifyHistory item6 = new OneModifyHistory
+			OneModifyHistory item = new OneModifyHistory
 			{
 				_Kind = rifyIKmecwEd5Aku7U.iTybVLklrv(29062),
 				_Title = rifyIKmecwEd5Aku7U.iTybVLklrv(34552),
 				_Contents = rifyIKmecwEd5Aku7U.iTybVLklrv(34600)
 			};
-			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item6);
+			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item);
 			_MainWindow._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 		}
 		else if (rbDelete_AllSpace.IsChecked == true)
 		{
 			_MainWindow.__Function_FolderInfo.Delete_AllSpace_Only(_MainWindow);
-			OneModifyHistory item7 = new OneModifyHistory
+			OneModifyHistory item = new OneModifyHistory
 			{
 				_Kind = rifyIKmecwEd5Aku7U.iTybVLklrv(29062),
 				_Title = rifyIKmecwEd5Aku7U.iTybVLklrv(34650),
 				_Contents = rifyIKmecwEd5Aku7U.iTybVLklrv(34684)
 			};
-			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item7);
+			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item);
 			_MainWindow._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 		}
 		else if (rbDelete_All.IsChecked == true)
@@ -134,73 +134,73 @@ public partial class wndDelete_String : Window
 			// The name of the callee says the preceding path is left untouched, so only the folder
 			// name itself is cleared.
 			_MainWindow.__Function_FolderInfo.Delete_AllName_WithoutPreviousPath(_MainWindow);
-			OneModifyHistory item8 = new OneModifyHistory
+			OneModifyHistory item = new OneModifyHistory
 			{
 				_Kind = rifyIKmecwEd5Aku7U.iTybVLklrv(29062),
 				_Title = rifyIKmecwEd5Aku7U.iTybVLklrv(34726),
 				_Contents = rifyIKmecwEd5Aku7U.iTybVLklrv(34754)
 			};
-			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item8);
+			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item);
 			_MainWindow._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 		}
 		else if (rbRemain_Hangul_Only.IsChecked == true)
 		{
 			_MainWindow.__Function_FolderInfo.Remain_Hangul_Only(_MainWindow);
-			OneModifyHistory item9 = new OneModifyHistory
+			OneModifyHistory item = new OneModifyHistory
 			{
 				_Kind = rifyIKmecwEd5Aku7U.iTybVLklrv(29062),
 				_Title = rifyIKmecwEd5Aku7U.iTybVLklrv(34780),
 				_Contents = rifyIKmecwEd5Aku7U.iTybVLklrv(34806)
 			};
-			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item9);
+			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item);
 			_MainWindow._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 		}
 		else if (rbRemain_English_Only.IsChecked == true)
 		{
 			_MainWindow.__Function_FolderInfo.Remain_English_Only(_MainWindow);
-			OneModifyHistory item10 = new OneModifyHistory
+			OneModifyHistory item = new OneModifyHistory
 			{
 				_Kind = rifyIKmecwEd5Aku7U.iTybVLklrv(29062),
 				_Title = rifyIKmecwEd5Aku7U.iTybVLklrv(34834),
 				_Contents = rifyIKmecwEd5Aku7U.iTybVLklrv(34860)
 			};
-			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item10);
+			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item);
 			_MainWindow._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 		}
 		else if (rbRemain_SpecialChar_Only.IsChecked == true)
 		{
 			_MainWindow.__Function_FolderInfo.Remain_SpecialChar_Only(_MainWindow);
-			OneModifyHistory item11 = new OneModifyHistory
+			OneModifyHistory item = new OneModifyHistory
 			{
 				_Kind = rifyIKmecwEd5Aku7U.iTybVLklrv(29062),
 				_Title = rifyIKmecwEd5Aku7U.iTybVLklrv(34888),
 				_Contents = rifyIKmecwEd5Aku7U.iTybVLklrv(34918)
 			};
-			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item11);
+			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item);
 			_MainWindow._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 		}
 		else if (rbRemain_Emoji_Only.IsChecked == true)
 		{
 			_MainWindow.__Function_FolderInfo.Remain_Emoji_Only(_MainWindow);
-			OneModifyHistory item12 = new OneModifyHistory
+			OneModifyHistory item = new OneModifyHistory
 			{
 				_Kind = rifyIKmecwEd5Aku7U.iTybVLklrv(29062),
 				_Title = rifyIKmecwEd5Aku7U.iTybVLklrv(34950),
 				_Contents = rifyIKmecwEd5Aku7U.iTybVLklrv(34992)
 			};
-			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item12);
+			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item);
 			_MainWindow._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 		}
 		else if (rbRemain_Number_Only.IsChecked == true)
 		{
 			_MainWindow.__Function_FolderInfo.Leave_Number(_MainWindow);
-			OneModifyHistory item13 = new OneModifyHistory
+			OneModifyHistory item = new OneModifyHistory
 			{
 				_Kind = rifyIKmecwEd5Aku7U.iTybVLklrv(29062),
 				_Title = rifyIKmecwEd5Aku7U.iTybVLklrv(35036),
 				_Contents = rifyIKmecwEd5Aku7U.iTybVLklrv(35062)
 			};
-			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item13);
+			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item);
 			_MainWindow._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 		}
 		else if (rbRemain_UserString_Only.IsChecked == true)
@@ -208,13 +208,13 @@ public partial class wndDelete_String : Window
 			// The text box is shared with the delete-user-string rule, so text typed for that rule
 			// carries over when the user switches to this one.
 			_MainWindow.__Function_FolderInfo.Remain_UserString_Only(_MainWindow, txtUserString.Text);
-			OneModifyHistory item14 = new OneModifyHistory
+			OneModifyHistory item = new OneModifyHistory
 			{
 				_Kind = rifyIKmecwEd5Aku7U.iTybVLklrv(29062),
 				_Title = rifyIKmecwEd5Aku7U.iTybVLklrv(35090),
 				_Contents = rifyIKmecwEd5Aku7U.iTybVLklrv(35124)
 			};
-			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item14);
+			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(item);
 			_MainWindow._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 		}
 		// Setting DialogResult is only valid when the window was opened with ShowDialog; it also

@@ -112,29 +112,28 @@ namespace FolderRenamer.Precess_File
     }
     private void Get_FolderInfo_List_FromExcel()
     {
-      string file_path = "";
       string ori_purename = "";
-      string arry = "";
+      string ori_path = "";
       string change_purename = "";
-      string kk = "";
+      string dest_path = "";
 
       // Both lists are cleared so that repeated runs do not append.
       _folderInfo_List._Ori_ALSADEX_FolderInfo_List_FromExcel.Clear();
       _folderInfo_List._ALSADEX_FolderInfo_List_FromExcel.Clear();
 
-      for (int kg = 0; kg < _dt.Rows.Count; kg++)
+      for (int i = 0; i < _dt.Rows.Count; i++)
       {
         // Column 1 names the source folder and column 0 its new name. For example, "C:\Src" with
         // "B,A" moves "C:\Src\A" to "C:\Src\B", so ori_purename is "C:\Src" and change_purename
         // is "B". A rooted column replaces the source path.
-        arry = Path.Combine(txtSrcPath.Text, _dt.Rows[kg][1].ToString());
-        ori_purename = Path.GetDirectoryName(arry);
-        kk = Path.Combine(txtSrcPath.Text, _dt.Rows[kg][0].ToString());
-        change_purename = new DirectoryInfo(kk).Name;
+        ori_path = Path.Combine(txtSrcPath.Text, _dt.Rows[i][1].ToString());
+        ori_purename = Path.GetDirectoryName(ori_path);
+        dest_path = Path.Combine(txtSrcPath.Text, _dt.Rows[i][0].ToString());
+        change_purename = new DirectoryInfo(dest_path).Name;
         // Each list gets its own instance, so changing an entry in one list does not change the
         // other.
-        _folderInfo_List._Ori_ALSADEX_FolderInfo_List_FromExcel.Add(new ALSADEX_FolderInfo { Ori_Pure_Foldername = ori_purename, Ori_Path = arry, Dest_Pure_Foldername = change_purename, Dest_Path = kk });
-        _folderInfo_List._ALSADEX_FolderInfo_List_FromExcel.Add(new ALSADEX_FolderInfo { Ori_Pure_Foldername = ori_purename, Ori_Path = arry, Dest_Pure_Foldername = change_purename, Dest_Path = kk });
+        _folderInfo_List._Ori_ALSADEX_FolderInfo_List_FromExcel.Add(new ALSADEX_FolderInfo { Ori_Pure_Foldername = ori_purename, Ori_Path = ori_path, Dest_Pure_Foldername = change_purename, Dest_Path = dest_path });
+        _folderInfo_List._ALSADEX_FolderInfo_List_FromExcel.Add(new ALSADEX_FolderInfo { Ori_Pure_Foldername = ori_purename, Ori_Path = ori_path, Dest_Pure_Foldername = change_purename, Dest_Path = dest_path });
       }
     }
   }
