@@ -92,7 +92,7 @@ namespace FolderRenamer.Precess_File
             this.Close();
         }
 
-        private void Window_KeyUp(object sender, KeyEventArgs e)
+        private void Window_KeyDown(object sender, KeyEventArgs e)
         {
             //
             // 텍스트 입력없이 Enter Key를 누른 경우 해당 로직으로 처리됨

@@ -62,7 +62,7 @@ namespace FolderRenamer.Precess_File {
             Close();
         }
 
-        void wndAdd_StartString_KeyUp( object o, KeyEventArgs s ) {
+        void wndAdd_StartString_KeyDown( object o, KeyEventArgs s ) {
             if( s.Key == Key.Return ) {
                 // Enter and Escape reuse the button handlers, so keyboard and mouse take the same
                 // validation path.

@@ -53,7 +53,7 @@ namespace FolderRenamer.Precess_File {
             Close();
         }
 
-        void wndChange_Location_KeyUp( object o, KeyEventArgs s ) {
+        void wndChange_Location_KeyDown( object o, KeyEventArgs s ) {
             if( s.Key == Key.Return ) {
                 // Enter runs the same checks as the OK button; Escape cancels.
                 btnOkButton_Click( new object(), new RoutedEventArgs() );

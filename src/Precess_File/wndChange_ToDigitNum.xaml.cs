@@ -48,11 +48,11 @@ namespace FolderRenamer.Precess_File
             _MainWindow.__Function_FolderInfo.Change_NormalNum_ToDigitNum(_MainWindow, _number_Count);
 
             // The history entry is recorded only after the padding call returns.
-            FolderRenamer.Etc_1.Modify_History.OneModifyHistory b = new FolderRenamer.Etc_1.Modify_History.OneModifyHistory();
-            b._Kind = "변경";
-            b._Title = "숫자글자수 일치화";
-            b._Contents = "숫자글자수만큼 앞에 0을 추가하여 숫자개수를 일치화했습니다.";
-            _MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(b);
+            FolderRenamer.Etc_1.Modify_History.OneModifyHistory _OneModifyHistory = new FolderRenamer.Etc_1.Modify_History.OneModifyHistory();
+            _OneModifyHistory._Kind = "변경";
+            _OneModifyHistory._Title = "숫자글자수 일치화";
+            _OneModifyHistory._Contents = "숫자글자수만큼 앞에 0을 추가하여 숫자개수를 일치화했습니다.";
+            _MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(_OneModifyHistory);
             _MainWindow._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 
             DialogResult = true;

@@ -189,7 +189,7 @@ namespace FolderRenamer.Precess_File
         /// Enter and Escape run the same handlers as the buttons, so the keyboard path gets the
         /// same validation.
         /// </summary>
-        private void Window_KeyUp(object sender, KeyEventArgs e)
+        private void Window_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Return)
                 btnOk_Click(new object(), new RoutedEventArgs());

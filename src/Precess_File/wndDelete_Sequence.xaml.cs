@@ -96,7 +96,7 @@ namespace FolderRenamer.Precess_File
         /// <summary>
         /// Enter and Escape go through the button handlers, so validation is never bypassed.
         /// </summary>
-        private void Window_KeyUp(object sender, KeyEventArgs e)
+        private void Window_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Return)
                 btnOk_Click(new object(), new RoutedEventArgs());

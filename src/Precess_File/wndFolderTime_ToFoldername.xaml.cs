@@ -139,7 +139,7 @@ namespace FolderRenamer.Precess_File
         /// <summary>
         /// 창을 닫습니다.
         /// </summary>
-        private void OnWindowKeyUp(object sender, KeyEventArgs e)
+        private void OnWindowKeyDown(object sender, KeyEventArgs e)
         {
             // Enter goes straight to btOk_Click and renames with whatever values the controls
             // currently hold.

@@ -92,7 +92,7 @@ namespace FolderRenamer.Precess_File
       DialogResult = false;
       this.Close();
     }
-    private void WndWindow_KeyUp(object sender, System.Windows.Input.KeyEventArgs e)
+    private void WndWindow_KeyDown(object sender, System.Windows.Input.KeyEventArgs e)
     {
       if (e.Key == Key.Return)
       {

@@ -189,7 +189,7 @@ namespace FolderRenamer.Precess_File
         /// <summary>
         /// 창을 닫습니다.
         /// </summary>
-        private void OnWndKeyUp(object sender, KeyEventArgs e)
+        private void OnWndKeyDown(object sender, KeyEventArgs e)
         {
             // Enter calls btOk_Click, so the same validation and early returns apply as for the
             // button.

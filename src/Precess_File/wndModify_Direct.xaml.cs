@@ -100,7 +100,7 @@ namespace FolderRenamer.Precess_File
             this.Close();
         }
 
-        private void Window_KeyUp(object sender, KeyEventArgs e)
+        private void Window_KeyDown(object sender, KeyEventArgs e)
         {
             // Return saves from any focused control, so a validation error also shows when Enter
             // is pressed in the text box.

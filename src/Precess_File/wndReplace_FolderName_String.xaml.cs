@@ -80,7 +80,7 @@ namespace FolderRenamer.Precess_File
             this.Close();
         }
 
-        private void Window_KeyUp(object sender, KeyEventArgs e)
+        private void Window_KeyDown(object sender, KeyEventArgs e)
         {
             // Return acts as Save here too. It is taken on KeyDown, so the key-up of the Enter that
             // closes an error box does not save again with the cleared replacement.

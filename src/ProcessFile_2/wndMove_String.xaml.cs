@@ -153,11 +153,11 @@ namespace FolderRenamer.ProcessFile_2
                 // returns.
                 _MainWindow.__Function_FolderInfo.Move_String(_Src_StartIndex, _Src_EndIndex, _Dest_Index, _MainWindow);
 
-                FolderRenamer.Etc_1.Modify_History.OneModifyHistory b = new FolderRenamer.Etc_1.Modify_History.OneModifyHistory();
-                b._Kind = "변경";
-                b._Title = "이동(숫자기준)";
-                b._Contents = _Src_StartIndex + "~" + _Src_EndIndex + " 을(를) " + _Dest_Index + "으로 이동하였습니다.";
-                _MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(b);
+                FolderRenamer.Etc_1.Modify_History.OneModifyHistory _OneModifyHistory = new FolderRenamer.Etc_1.Modify_History.OneModifyHistory();
+                _OneModifyHistory._Kind = "변경";
+                _OneModifyHistory._Title = "이동(숫자기준)";
+                _OneModifyHistory._Contents = _Src_StartIndex + "~" + _Src_EndIndex + " 을(를) " + _Dest_Index + "으로 이동하였습니다.";
+                _MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(_OneModifyHistory);
                 _MainWindow._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 
                 // Setting DialogResult is only valid for a window opened with ShowDialog.
@@ -257,7 +257,7 @@ namespace FolderRenamer.ProcessFile_2
             this.Close();
         }
 
-        private void window_KeyUp(object sender, KeyEventArgs e)
+        private void window_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Return)
             {

@@ -47,27 +47,27 @@ namespace FolderRenamer.ProcessFile_2
             /*--------------------------------------------------
 			 여기서부터 변경 이력 표시
 			---------------------------------------------------*/
-            var m = new Etc_1.Modify_History.OneModifyHistory();
-            m._Kind = "공백제거";
-            m._Title = "파일, 폴더의 공백 제거";
+            var _OneModifyHistory = new Etc_1.Modify_History.OneModifyHistory();
+            _OneModifyHistory._Kind = "공백제거";
+            _OneModifyHistory._Title = "파일, 폴더의 공백 제거";
             // The history text is chosen from Curr_State, so it describes the kind just applied.
             switch (FolderRenamer.Data.Curr_State._Space_Process_Kind)
             {
                 case Data.SpaceProcess.Remove_ForeFront:
-                    m._Contents = "파일, 폴더명의 앞쪽 공백 제거";
+                    _OneModifyHistory._Contents = "파일, 폴더명의 앞쪽 공백 제거";
                     break;
 
                 case Data.SpaceProcess.Remive_AtTheBack:
-                    m._Contents = "파일, 폴더명의 뒤쪽 공백 제거";
+                    _OneModifyHistory._Contents = "파일, 폴더명의 뒤쪽 공백 제거";
                     break;
 
                 case Data.SpaceProcess.Remove_All:
-                    m._Contents = "파일, 폴더명의 모든 공백 제거";
+                    _OneModifyHistory._Contents = "파일, 폴더명의 모든 공백 제거";
                     break;
             }
 
             // Save first and then refresh, so the list box shows the new entry.
-            _Main_Window._Wnd_Modify_History.Save_OneModifyHistory_ToList(m);
+            _Main_Window._Wnd_Modify_History.Save_OneModifyHistory_ToList(_OneModifyHistory);
             _Main_Window._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
             /*--------------------------------------------------
 			 여기까지 변경 이력 표시

@@ -47,13 +47,13 @@ namespace FolderRenamer.ProcessFile_2
             /*--------------------------------------------------
 			 여기서부터 변경 이력 표시
 			---------------------------------------------------*/
-            var m = new Etc_1.Modify_History.OneModifyHistory();
-            m._Kind = "정규표현식";
-            m._Title = "정규표현식으로 추출";
+            var _OneModifyHistory = new Etc_1.Modify_History.OneModifyHistory();
+            _OneModifyHistory._Kind = "정규표현식";
+            _OneModifyHistory._Title = "정규표현식으로 추출";
             // The pattern is wrapped in brackets as typed. For \d+ the entry reads "[\d+] 정규표현식 추출
             // 적용".
-            m._Contents = "[" + _Pattern + "] 정규표현식 추출 적용";
-            _Main_Window._Wnd_Modify_History.Save_OneModifyHistory_ToList(m);
+            _OneModifyHistory._Contents = "[" + _Pattern + "] 정규표현식 추출 적용";
+            _Main_Window._Wnd_Modify_History.Save_OneModifyHistory_ToList(_OneModifyHistory);
             _Main_Window._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
             /*--------------------------------------------------
 			 여기까지 변경 이력 표시
@@ -71,7 +71,7 @@ namespace FolderRenamer.ProcessFile_2
             this.Close();
         }
 
-        private void Window_KeyUp(object sender, KeyEventArgs e)
+        private void Window_KeyDown(object sender, KeyEventArgs e)
         {
             // 확인 버튼
             if (e.Key == Key.Return) BTN_EXTRACT_YES_Click(new object(), new RoutedEventArgs());

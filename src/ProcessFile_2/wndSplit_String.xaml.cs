@@ -81,44 +81,44 @@ namespace FolderRenamer.ProcessFile_2
 			_MainWindow.__Function_FolderInfo.Split_String(_MainWindow, _Split_StandardString, _Split_Kind);
 
 			//변경이력_1개 생성
-			FolderRenamer.Etc_1.Modify_History.OneModifyHistory t = new FolderRenamer.Etc_1.Modify_History.OneModifyHistory();
+			FolderRenamer.Etc_1.Modify_History.OneModifyHistory _OneModifyHistory = new FolderRenamer.Etc_1.Modify_History.OneModifyHistory();
 			// The history entry is built only after the rename call returns, so if that call
 			// throws, no entry is recorded and the dialog stays open.
-			t._Kind = oeMpmHrWn1deA2Q4c7.rifyIKmecwEd5Aku7U.iTybVLklrv(29062);
-			t._Title = oeMpmHrWn1deA2Q4c7.rifyIKmecwEd5Aku7U.iTybVLklrv(30770);
+			_OneModifyHistory._Kind = oeMpmHrWn1deA2Q4c7.rifyIKmecwEd5Aku7U.iTybVLklrv(29062);
+			_OneModifyHistory._Title = oeMpmHrWn1deA2Q4c7.rifyIKmecwEd5Aku7U.iTybVLklrv(30770);
 
 			// Both values assigned to _Split_Kind above are covered, so _Contents is always
 			// filled.
 			if (_Split_Kind == SplitKind.Ramain_Front)
 			{
-				t._Contents = _Split_StandardString + oeMpmHrWn1deA2Q4c7.rifyIKmecwEd5Aku7U.iTybVLklrv(30796);
+				_OneModifyHistory._Contents = _Split_StandardString + oeMpmHrWn1deA2Q4c7.rifyIKmecwEd5Aku7U.iTybVLklrv(30796);
 			}
 			else if (_Split_Kind == SplitKind.Remain_Back)
 			{
-				t._Contents = _Split_StandardString + oeMpmHrWn1deA2Q4c7.rifyIKmecwEd5Aku7U.iTybVLklrv(30848);
+				_OneModifyHistory._Contents = _Split_StandardString + oeMpmHrWn1deA2Q4c7.rifyIKmecwEd5Aku7U.iTybVLklrv(30848);
 			}
 
 			//변경이력_1개 저장
-			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(t);
+			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(_OneModifyHistory);
 
 			//변경이력_listTobox출력
 			_MainWindow._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 
 			// Setting DialogResult requires the window to be opened with ShowDialog. If it was
 			// opened with Show, this line throws.
-			this.DialogResult = new bool?(true);
+			this.DialogResult = true;
 			Close();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void btnCancel_Click(object o, RoutedEventArgs s)
 		{
-			this.DialogResult = new bool?(false);
+			this.DialogResult = false;
 			Close();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void Window_KeyUp(object o, KeyEventArgs s)
+		private void Window_KeyDown(object o, KeyEventArgs s)
 		{
 			// KeyDown on the window catches Enter from the text box, and not the key-up of the Enter
 			// that closes a message box.

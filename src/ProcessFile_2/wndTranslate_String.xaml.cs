@@ -21,7 +21,7 @@ namespace FolderRenamer.ProcessFile_2
 			Rendered = 1
 		}
 
-		private wndTranslate_String.RenderState _RenderState;
+		private RenderState _RenderState;
 
 		#region 전역 변수############################
 
@@ -126,33 +126,33 @@ namespace FolderRenamer.ProcessFile_2
 			_MainWindow.__Function_FolderInfo2.Translate_String(_MainWindow, _SrcLanguage, _DestLanguage, _ClientID, _ClientSecret);
 
 			//변경이력_1개 생성
-			FolderRenamer.Etc_1.Modify_History.OneModifyHistory t = new FolderRenamer.Etc_1.Modify_History.OneModifyHistory();
-			t._Kind = oeMpmHrWn1deA2Q4c7.rifyIKmecwEd5Aku7U.iTybVLklrv(29062);
-			t._Title = oeMpmHrWn1deA2Q4c7.rifyIKmecwEd5Aku7U.iTybVLklrv(31658);
+			FolderRenamer.Etc_1.Modify_History.OneModifyHistory _OneModifyHistory = new FolderRenamer.Etc_1.Modify_History.OneModifyHistory();
+			_OneModifyHistory._Kind = oeMpmHrWn1deA2Q4c7.rifyIKmecwEd5Aku7U.iTybVLklrv(29062);
+			_OneModifyHistory._Title = oeMpmHrWn1deA2Q4c7.rifyIKmecwEd5Aku7U.iTybVLklrv(31658);
 			// The entry text is fixed and does not include the chosen languages.
-			t._Contents = oeMpmHrWn1deA2Q4c7.rifyIKmecwEd5Aku7U.iTybVLklrv(31682);
+			_OneModifyHistory._Contents = oeMpmHrWn1deA2Q4c7.rifyIKmecwEd5Aku7U.iTybVLklrv(31682);
 
 			//변경이력_1개 저장
-			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(t);
+			_MainWindow._Wnd_Modify_History.Save_OneModifyHistory_ToList(_OneModifyHistory);
 
 			//변경이력_listTobox출력
 			_MainWindow._Wnd_Modify_History.Output_ModifyHistory_ToListbox();
 
 			// Setting DialogResult requires the window to be opened with ShowDialog, otherwise
 			// this line throws.
-			this.DialogResult = new bool?(true);
+			this.DialogResult = true;
 			Close();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void btnCancel_Click(object o, RoutedEventArgs s)
 		{
-			this.DialogResult = new bool?(false);
+			this.DialogResult = false;
 			Close();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void Window_KeyUp(object o, KeyEventArgs s)
+		private void Window_KeyDown(object o, KeyEventArgs s)
 		{
 			// Enter typed in the ID or secret box confirms the dialog as well.
 			if (s.Key == Key.Return)
