@@ -172,7 +172,8 @@ namespace FolderRenamer.Etc_1
 
             this.progressBar1.Minimum = 0.0;
             // The count comes from the Excel list. Each target is a full Dest_Path taken from the
-            // working Excel list, as in Rename_Folder_FromTxt, not built by Change_Foldername_Perfect.
+            // working Excel list, not built by Change_Foldername_Perfect. Text-list runs go
+            // through here too.
             this.progressBar1.Maximum = this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel.Count;
             this.progressBar1.Value = 0.0;
             double renamed_Count = 0.0;
@@ -237,67 +238,9 @@ namespace FolderRenamer.Etc_1
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Rename_Folder_FromTxt()
         {
-            string value = "";
-            this._NotRename_Src_Path_Foldername.Clear();
-            this._NotRename_Dest_Path_Foldername.Clear();
-            this._NotRename_Error_Cause.Clear();
-            this.progressBar1.Minimum = 0.0;
-            // Text-list entries are held in the same _FromExcel lists as spreadsheet entries.
-            this.progressBar1.Maximum = this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel.Count;
-            this.progressBar1.Value = 0.0;
-            double renamed_Count = 0.0;
-            wndProgress_RenameSrc.Del set_ProgressValue = new wndProgress_RenameSrc.Del(this.progressBar1.SetValue);
-            for (int i = 0; i < this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel.Count; i++)
-            {
-                try
-                {
-                    // Here the target comes from the working Excel list, not the _Ori one.
-                    value = this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel[i].Dest_Path;
-                    if (this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel[i].Ori_Path == value)
-                    {
-                        continue;
-                    }
-                    if (!Directory.Exists(this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel[i].Ori_Path)) //원본 경로에 폴더가 없을 경우
-                    {
-                        this._NotRename_Src_Path_Foldername.Add(this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel[i].Ori_Path);
-                        this._NotRename_Dest_Path_Foldername.Add(value);
-                        this._NotRename_Error_Cause.Add(0);
-                        continue;
-
-                    }
-
-                    // The same code 1 is used when the target folder already exists.
-                    if (Directory.Exists(value))
-                    {
-                        this._NotRename_Src_Path_Foldername.Add(this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel[i].Ori_Path);
-                        this._NotRename_Dest_Path_Foldername.Add(value);
-                        this._NotRename_Error_Cause.Add(1);
-                        continue;
-                    }
-
-                    Directory.Move(this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel[i].Ori_Path, value);
-                    renamed_Count += 1.0;
-                    base.Dispatcher.Invoke(set_ProgressValue, DispatcherPriority.Background, new object[]
-                    {
-                        RangeBase.ValueProperty,
-                        renamed_Count
-                    });
-                }
-                catch
-                {
-                    // Every exception maps to 102, the same as the other two modes.
-                    this._NotRename_Src_Path_Foldername.Add(this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel[i].Ori_Path);
-                    this._NotRename_Dest_Path_Foldername.Add(value);
-                    this._NotRename_Error_Cause.Add(102);
-                }
-            }
-            this.progressBar1.Value = this._FolderInfo_List._ALSADEX_FolderInfo_List_FromExcel.Count;
-            this.txbStatus.Text = oeMpmHrWn1deA2Q4c7.rifyIKmecwEd5Aku7U.iTybVLklrv(46118);
-            this.btClose.IsEnabled = true;
-            if (this._NotRename_Src_Path_Foldername.Count >= 1)
-            {
-                this.Regulate_ErrorReport();
-            }
+            // Text-list entries are held in the same _FromExcel lists as spreadsheet entries,
+            // with full Dest_Path targets, so the spreadsheet run serves them unchanged.
+            this.Rename_Folder_FromExcel();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
