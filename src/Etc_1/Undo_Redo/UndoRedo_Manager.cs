@@ -107,6 +107,28 @@ namespace FolderRenamer.Etc_1.Undo_Redo
             {
                 this._Curr_Indicator_Index--;
             }
+            this.Load_CurrWork(listView1, folderinfo_list);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Redo(ListView listView1, FolderInfo_List folderinfo_list)
+        {
+            // At the newest snapshot Redo does nothing, and the lists are left untouched.
+            if (this._Curr_Indicator_Index >= this._SavedWork_Count - 1)
+            {
+                return;
+            }
+            this._Curr_Indicator_Index++;
+            this.Load_CurrWork(listView1, folderinfo_list);
+        }
+
+        /// <summary>
+        /// Rebuilds both lists from the snapshot at _Curr_Indicator_Index, as fresh copies, so
+        /// later edits do not change the stored snapshot.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void Load_CurrWork(ListView listView1, FolderInfo_List folderinfo_list)
+        {
             folderinfo_list._Ori_ALSADEX_FolderInfo_List.Clear();
             folderinfo_list._ALSADEX_FolderInfo_List.Clear();
 
@@ -138,43 +160,6 @@ namespace FolderRenamer.Etc_1.Undo_Redo
             }
             // Items.Refresh is needed because the lists are refilled in place and the ListView is
             // not notified otherwise.
-            listView1.Items.Refresh();
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Redo(ListView listView1, FolderInfo_List folderinfo_list)
-        {
-            // At the newest snapshot Redo does nothing, and the lists are left untouched.
-            if (this._Curr_Indicator_Index >= this._SavedWork_Count - 1)
-            {
-                return;
-            }
-            this._Curr_Indicator_Index++;
-            folderinfo_list._Ori_ALSADEX_FolderInfo_List.Clear();
-            folderinfo_list._ALSADEX_FolderInfo_List.Clear();
-            for (int i = 0; i < this._WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index].Count; i++)
-            {
-                ALSADEX_FolderInfo ori_FolderInfo = new ALSADEX_FolderInfo();
-                ori_FolderInfo.Ori_Pure_Foldername = this._WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Pure_Foldername;
-                ori_FolderInfo.Ori_Path = this._WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Path;
-                ori_FolderInfo.Dest_Pure_Foldername = this._WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Pure_Foldername;
-                ori_FolderInfo.Dest_Path = this._WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Path;
-                ori_FolderInfo.Ori_Create_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Create_Time;
-                ori_FolderInfo.Ori_LastWrite_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_LastWrite_Time;
-                ori_FolderInfo.Dest_Creation_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Creation_Time;
-                ori_FolderInfo.Dest_LastWriteTime_Time = _WH_Ori_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_LastWriteTime_Time;
-                folderinfo_list._Ori_ALSADEX_FolderInfo_List.Add(ori_FolderInfo);
-                ALSADEX_FolderInfo working_FolderInfo = new ALSADEX_FolderInfo();
-                working_FolderInfo.Ori_Pure_Foldername = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Pure_Foldername;
-                working_FolderInfo.Ori_Path = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Path;
-                working_FolderInfo.Dest_Pure_Foldername = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Pure_Foldername;
-                working_FolderInfo.Dest_Path = this._WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Path;
-                working_FolderInfo.Ori_Create_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_Create_Time;
-                working_FolderInfo.Ori_LastWrite_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Ori_LastWrite_Time;
-                working_FolderInfo.Dest_Creation_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_Creation_Time;
-                working_FolderInfo.Dest_LastWriteTime_Time = _WH_ALSADEX_FolderInfo_List[this._Curr_Indicator_Index][i].Dest_LastWriteTime_Time;
-                folderinfo_list._ALSADEX_FolderInfo_List.Add(working_FolderInfo);
-            }
             listView1.Items.Refresh();
         }
 
