@@ -238,20 +238,20 @@ namespace FolderRenamer
 		}
 
 		/// <summary>
-		/// Locks the inputs for the length of the run and unlocks them once ProcessDir returns or
-		/// fails.
+		/// Locks the inputs for the length of the run and unlocks them once the job returns or
+		/// fails. Both buttons' threads run their job through here.
 		/// </summary>
-		private void RunningRenameThread()
+		private void Run_Folder_Job(Action<string> folder_job)
 		{
 			Set_Inputs_Enabled(false);
 			try
 			{
-				ProcessDir(txtPath.Text.Trim());
+				folder_job(txtPath.Text.Trim());
 			}
 			catch(Exception exc)
 			{
-				// The run stops at the first folder that can't be listed or renamed; the folders
-				// renamed before it keep their new names.
+				// The run stops at the first folder that can't be listed, renamed or moved; the
+				// folders handled before it keep their new names.
 				MessageBox.Show(exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
@@ -262,11 +262,16 @@ namespace FolderRenamer
 			MessageBox.Show(" Process Successfully Completed", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			
 		}
+
+		private void RunningRenameThread()
+		{
+			Run_Folder_Job(ProcessDir);
+		}
 		
 		/// <summary>
 		/// Only children exactly two levels below sourceDir are handled; deeper folders move along
 		/// with them. Any failing move or listing ends the run with an exception, which
-		/// RunningRenameThread reports.
+		/// Run_Folder_Job reports.
 		/// </summary>
 		private void ProcessDir(string sourceDir)
 		{			
@@ -377,21 +382,7 @@ namespace FolderRenamer
 		}
 		private void RunningMoveThread()
 		{
-			Set_Inputs_Enabled(false);
-			try
-			{
-				MoveDir(txtPath.Text.Trim());
-			}
-			catch(Exception exc)
-			{
-				MessageBox.Show(exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-				return;
-			}
-			finally
-			{
-				Set_Inputs_Enabled(true);
-			}
-			MessageBox.Show(" Process Successfully Completed", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);			
+			Run_Folder_Job(MoveDir);
 		}
 
 		private void MoveDir(string sourceDir)
